@@ -10,71 +10,71 @@ namespace ProcessorInterfaceApp
         //*************************************
         // Mute anské tlaèítko ...
         //*************************************
-        private void mute2_Click()
+        private unsafe void mute2_Click()
         {
             if (mute2.Text == "Off")
             {
                 mute2.BackColor = Color.Red;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                ProcessorInterface.Procs.systemMute = 0;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();                
-                if (ProcessorInterface.Procs.buttonClear == 0)
+                Module1.GetProcessorInterface();
+                Module1.GetProcessorInterface()->isOutMute = 0;
+                Module1.GetProcessorInterface();                
+                if (Module1.GetProcessorInterface()->isInBMute == 0)
                 {
                     mute.BackColor = Color.Red;
-                    Module1.GetProcessorInterface().headroomState = 1;
+                    Module1.GetProcessorInterface()->isInAMute = 1;
                 }
             }
             else
             {
                 mute2.BackColor    = Color.Silver;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                ProcessorInterface.Procs.systemMute = 1;
+                Module1.GetProcessorInterface();
+                Module1.GetProcessorInterface()->isOutMute = 1;
                 mute.BackColor         = Color.Silver;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                ProcessorInterface.Procs.headroomState = 0;
+                Module1.GetProcessorInterface();
+                Module1.GetProcessorInterface()->isInAMute = 0;
             }
         }
 
-        private void mute2_Click(Object sender, EventArgs e)
+        private unsafe void mute2_Click(Object sender, EventArgs e)
         {
-            if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-            if (ProcessorInterface.Procs.systemMute != 0)
+            Module1.GetProcessorInterface();
+            if (Module1.GetProcessorInterface()->isOutMute != 0)
             {
                 mute2.Text = "Off";
                 mute2.BackColor = Color.Red;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                ProcessorInterface.Procs.systemMute = 0;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                if (ProcessorInterface.Procs.buttonClear == 0)
+                Module1.GetProcessorInterface();
+                Module1.GetProcessorInterface()->isOutMute = 0;
+                Module1.GetProcessorInterface();
+                if (Module1.GetProcessorInterface()->isInBMute == 0)
                 {
                     mute.BackColor = Color.Red;
-                    Module1.GetProcessorInterface().headroomState = 1;
+                    Module1.GetProcessorInterface()->isInAMute = 1;
                 }
             }
             else
             {
                 mute2.Text = "On";
                 mute2.BackColor = Color.Silver;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                ProcessorInterface.Procs.systemMute = 1;
+                Module1.GetProcessorInterface();
+                Module1.GetProcessorInterface()->isOutMute = 1;
                 mute.BackColor = Color.Silver;
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                ProcessorInterface.Procs.headroomState = 0;
+                Module1.GetProcessorInterface();
+                Module1.GetProcessorInterface()->isInAMute = 0;
             }
         }
 
         //*************************************
         // Hodnota v poli je zmìnìna
         //*************************************
-        private void delayUpDown_ValueChanged(object sender, EventArgs e)
+        private unsafe void delayUpDown_ValueChanged(object sender, EventArgs e)
         {
             double a;
             if (sender.Equals(delayUpDown1))
             {
                 a = Decimal.ToDouble(delayUpDown1.Value);
-                if (ProcessorInterface.Procs == null) ProcessorInterface.Procs = new ProcessorInterface();
-                a = (double)ProcessorInterface.Procs.sr * a / 1000;
-                ProcessorInterface.Procs.delay = (int)a;
+                Module1.GetProcessorInterface();
+                a = (double)Module1.GetProcessorInterface()->sr * a / 1000;
+                Module1.GetProcessorInterface()->delay = (int)a;
                 if (Stereo_Mono.Text == "Stereo")
                 {
                     delayUpDown2.Value = delayUpDown1.Value;
@@ -83,7 +83,7 @@ namespace ProcessorInterfaceApp
             else if (sender.Equals(delayUpDown2))
             {
                 a = Decimal.ToDouble(delayUpDown2.Value);
-                a = (double)Module1.GetProcessorInterface().sr * a / 1000; Module1.GetProcessorInterface().delay2 = (int)a;
+                a = (double)Module1.GetProcessorInterface()->sr * a / 1000; Module1.GetProcessorInterface()->delay2 = (int)a;
                 if (Stereo_Mono.Text == "Stereo")
                 {
                     delayUpDown1.Value = delayUpDown2.Value;
@@ -488,15 +488,15 @@ namespace ProcessorInterfaceApp
 
             unsafe
             {
-                a = (double)Module1.GetProcessorInterface().sr;
+                a = (double)Module1.GetProcessorInterface()->sr;
                 if (dspNum == 1)
                 {
                     b = (double)LP1UpDown1.Value * (2 * Math.PI);
                     j = (int)(a * 0.5);
-                    if (LP1UpDown1.Value == (decimal)j) Module1.ResetFilterState(ref Module1.GetProcessorInterface().Filter1_12);
-                    else if ("1st Order" == LP1Choice.Text) Module1.SetFirstOrderLowPass(ref Module1.GetProcessorInterface().Filter1_12, (double)Module1.GetProcessorInterface().sr, b);
-                    else if ("12dB But" == LP1Choice.Text) Module1.SetSecondOrderLowPass(ref Module1.GetProcessorInterface().Filter1_12, (double)Module1.GetProcessorInterface().sr, b);
-                    else if ("24dB LR" == LP1Choice.Text) Module1.SetLinkwitzLowPass(ref Module1.GetProcessorInterface().Filter1_12, (double)Module1.GetProcessorInterface().sr, b);
+                    if (LP1UpDown1.Value == (decimal)j) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter1_12);
+                    else if ("1st Order" == LP1Choice.Text) Module1.SetFirstOrderLowPass(&Module1.GetProcessorInterface()->Filter1_12, (double)Module1.GetProcessorInterface()->sr, b);
+                    else if ("12dB But" == LP1Choice.Text) Module1.SetSecondOrderLowPass(&Module1.GetProcessorInterface()->Filter1_12, (double)Module1.GetProcessorInterface()->sr, b);
+                    else if ("24dB LR" == LP1Choice.Text) Module1.SetLinkwitzLowPass(&Module1.GetProcessorInterface()->Filter1_12, (double)Module1.GetProcessorInterface()->sr, b);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         LP2UpDown1.Value = LP1UpDown1.Value;
@@ -507,10 +507,10 @@ namespace ProcessorInterfaceApp
                 {
                     b = (double)LP2UpDown1.Value * (2 * Math.PI);
                     j = (int)(a * 0.5);
-                    if (LP2UpDown1.Value == (decimal)j) Module1.ResetFilterState(ref Module1.GetProcessorInterface().Filter2_12);
-                    else if ("1st Order" == LP2Choice.Text) Module1.SetFirstOrderLowPass(ref Module1.GetProcessorInterface().Filter2_12, (double)Module1.GetProcessorInterface().sr, b);
-                    else if ("12dB But" == LP2Choice.Text) Module1.SetSecondOrderLowPass(ref Module1.GetProcessorInterface().Filter2_12, (double)Module1.GetProcessorInterface().sr, b);
-                    else if ("24dB LR" == LP2Choice.Text) Module1.SetLinkwitzLowPass(ref Module1.GetProcessorInterface().Filter2_12, (double)Module1.GetProcessorInterface().sr, b);
+                    if (LP2UpDown1.Value == (decimal)j) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter2_12);
+                    else if ("1st Order" == LP2Choice.Text) Module1.SetFirstOrderLowPass(&Module1.GetProcessorInterface()->Filter2_12, (double)Module1.GetProcessorInterface()->sr, b);
+                    else if ("12dB But" == LP2Choice.Text) Module1.SetSecondOrderLowPass(&Module1.GetProcessorInterface()->Filter2_12, (double)Module1.GetProcessorInterface()->sr, b);
+                    else if ("24dB LR" == LP2Choice.Text) Module1.SetLinkwitzLowPass(&Module1.GetProcessorInterface()->Filter2_12, (double)Module1.GetProcessorInterface()->sr, b);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         LP1UpDown1.Value = LP2UpDown1.Value;
@@ -620,15 +620,15 @@ namespace ProcessorInterfaceApp
 
             unsafe
             {
-                a = (double)Module1.GetProcessorInterface().sr;
+                a = (double)Module1.GetProcessorInterface()->sr;
                 var sr = (int)a;
                 if (dspNum == 1)
                 {
                     hpfc = (double)HP1UpDown1.Value * (2 * Math.PI);
-                    if (HP1UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(ref Module1.GetProcessorInterface().Filter1_13);
-                    else if ("1st Order" == HP1Choice.Text) Module1.SetFirstOrderHighPass(ref Module1.GetProcessorInterface().Filter1_13, sr, hpfc);
-                    else if ("12dB But" == HP1Choice.Text) Module1.SetSecondOrderHighPass(ref Module1.GetProcessorInterface().Filter1_13, sr, hpfc);
-                    else if ("24dB LR" == HP1Choice.Text) Module1.SetLinkwitzHighPass(ref Module1.GetProcessorInterface().Filter1_13, sr, hpfc);
+                    if (HP1UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter1_13);
+                    else if ("1st Order" == HP1Choice.Text) Module1.SetFirstOrderHighPass(&Module1.GetProcessorInterface()->Filter1_13, sr, hpfc);
+                    else if ("12dB But" == HP1Choice.Text) Module1.SetSecondOrderHighPass(&Module1.GetProcessorInterface()->Filter1_13, sr, hpfc);
+                    else if ("24dB LR" == HP1Choice.Text) Module1.SetLinkwitzHighPass(&Module1.GetProcessorInterface()->Filter1_13, sr, hpfc);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         HP2UpDown1.Value = HP1UpDown1.Value;
@@ -638,10 +638,10 @@ namespace ProcessorInterfaceApp
                 else if (dspNum == 2)
                 {
                     hpfc = (double)HP2UpDown1.Value * (2 * Math.PI);
-                    if (HP2UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(ref Module1.GetProcessorInterface().Filter2_13);
-                    else if ("1st Order" == HP2Choice.Text) Module1.SetFirstOrderHighPass(ref Module1.GetProcessorInterface().Filter2_13, sr, hpfc);
-                    else if ("12dB But" == HP2Choice.Text) Module1.SetSecondOrderHighPass(ref Module1.GetProcessorInterface().Filter2_13, sr, hpfc);
-                    else if ("24dB LR" == HP2Choice.Text) Module1.SetLinkwitzHighPass(ref Module1.GetProcessorInterface().Filter2_13, sr, hpfc);
+                    if (HP2UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter2_13);
+                    else if ("1st Order" == HP2Choice.Text) Module1.SetFirstOrderHighPass(&Module1.GetProcessorInterface()->Filter2_13, sr, hpfc);
+                    else if ("12dB But" == HP2Choice.Text) Module1.SetSecondOrderHighPass(&Module1.GetProcessorInterface()->Filter2_13, sr, hpfc);
+                    else if ("24dB LR" == HP2Choice.Text) Module1.SetLinkwitzHighPass(&Module1.GetProcessorInterface()->Filter2_13, sr, hpfc);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         HP1UpDown1.Value = HP2UpDown1.Value;
