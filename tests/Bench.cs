@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using ProcessorInterfaceApp;
 using Xunit;
 
@@ -21,27 +22,25 @@ internal static unsafe class Bench
         return Module1.lq;
     }
 
-    // ps and pu on the stand-in, the devices closed again, then the main window as RunMainForm makes it.
+    private static Form1 shown;
+
+    // ps and pu on the stand-in, the devices closed again, then the main window shown as RunMainForm makes it.
     public static Form1 Open(out ProcessorInterface* p)
     {
+        shown?.Close();
         p = Start();
         Assert.True(Module1.pu(p));
         Module1.ShutdownWaveDevices(&p->ix);
-        Form1 form = new Form1();
-        Module1.SetMainFormHandle((MainFormHandle*)((byte*)p + 11304), form);
-        return form;
+        shown = new Form1();
+        Module1.SetMainFormHandle((MainFormHandle*)((byte*)p + 11304), shown);
+        shown.Show();
+        Application.DoEvents();
+        return shown;
     }
 
     public static T Get<T>(object form, string name)
     {
         return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-    }
-
-    public static void Call(object form, string name, params object[] args)
-    {
-        form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
-            Array.ConvertAll(args, a => a.GetType() == typeof(EventArgs) ? typeof(EventArgs) : a is uint ? typeof(uint) : typeof(object)), null)
-            .Invoke(form, args);
     }
 
     public static ArrayList List(int handle)

@@ -38,14 +38,12 @@ public unsafe class StartTests
     public void FilterChangeDrawsItsCurveOnTheBodeDiagram()
     {
         Form1 form = Bench.Open(out ProcessorInterface* p);
-        form.Show();
         Bench.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
         Application.DoEvents();
         Assert.InRange(LowestCurveRow(Bench.Get<GroupBox>(form, "BodeDiagram2")), 117, 121);
         Bench.Get<NumericUpDown>(form, "EQ3UpDownGain2").Value = -12;
         Application.DoEvents();
         Assert.InRange(LowestCurveRow(Bench.Get<GroupBox>(form, "BodeDiagram2")), 221, 225); // -12 dB, 26 pixels for 3 dB
-        form.Close();
     }
 
     // Lowest row of the Bode diagram's plot area that holds a white pixel of the curve.
