@@ -168,6 +168,8 @@ namespace ProcessorInterfaceApp {
             this.textBoxFeInAB = new TextBox();
             this.label6 = new Label();
             this.button1 = new Button();
+            this.buttonCompressor1 = new Button();
+            this.buttonCompressor2 = new Button();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.outputsbox.SuspendLayout();
@@ -678,6 +680,7 @@ namespace ProcessorInterfaceApp {
             this.tabPage2.Controls.Add(this.highPass1);
             this.tabPage2.Controls.Add(this.lowPass1);
             this.tabPage2.Controls.Add(this.delay1);
+            this.tabPage2.Controls.Add(this.buttonCompressor1);
             this.tabPage2.ImeMode = ImeMode.NoControl;
             this.tabPage2.Location = new Point(4, 22);
             this.tabPage2.Name = "tabPage2";
@@ -1283,6 +1286,7 @@ namespace ProcessorInterfaceApp {
             this.tabPage3.Controls.Add(this.highPass2);
             this.tabPage3.Controls.Add(this.delay2);
             this.tabPage3.Controls.Add(this.BodeDiagram2);
+            this.tabPage3.Controls.Add(this.buttonCompressor2);
             this.tabPage3.Location = new Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new Padding(3);
@@ -2227,6 +2231,24 @@ namespace ProcessorInterfaceApp {
             this.button1.TabIndex = 0;
             this.button1.Text = "Parameters";
             this.button1.UseVisualStyleBackColor = true;
+            // 
+            // buttonCompressor1
+            // 
+            this.buttonCompressor1.Location = new Point(363, 360);
+            this.buttonCompressor1.Name = "buttonCompressor1";
+            this.buttonCompressor1.Size = new Size(100, 23);
+            this.buttonCompressor1.Text = "Compressor";
+            this.buttonCompressor1.UseVisualStyleBackColor = true;
+            this.buttonCompressor1.Click += new EventHandler(this.buttonCompressor_Click);
+            // 
+            // buttonCompressor2
+            // 
+            this.buttonCompressor2.Location = new Point(363, 360);
+            this.buttonCompressor2.Name = "buttonCompressor2";
+            this.buttonCompressor2.Size = new Size(100, 23);
+            this.buttonCompressor2.Text = "Compressor";
+            this.buttonCompressor2.UseVisualStyleBackColor = true;
+            this.buttonCompressor2.Click += new EventHandler(this.buttonCompressor_Click);
             // 
             // Form1
             // 

@@ -387,7 +387,7 @@ namespace ProcessorInterfaceApp
 					Module1.lq = lq; 
 				}
 
-				*(double*) ((int) lq + 8376) = (double) CompUpDownRatio.Value;
+				*(double*) ((byte*) lq + 8376) = (double) CompUpDownRatio.Value;
 
 				lq = Module1.lq;
 				if (lq == null)
@@ -411,15 +411,15 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = lq;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((int) Module1.lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(double*) ((int) Module1.GetProcessorInterface() + 8384) = (double) CompUpDownRatio.Value;
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) Module1.lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(double*) ((byte*) Module1.GetProcessorInterface() + 8384) = (double) CompUpDownRatio.Value;
 			}			
 			else if(index == 2)
 			{
-				*(double*) ((int) Module1.GetProcessorInterface() + 8384) = (double) CompUpDownRatio.Value;
+				*(double*) ((byte*) Module1.GetProcessorInterface() + 8384) = (double) CompUpDownRatio.Value;
 
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((int) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(double*) ((int) Module1.GetProcessorInterface() + 8376) = (double) CompUpDownRatio.Value;
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((byte*) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(double*) ((byte*) Module1.GetProcessorInterface() + 8376) = (double) CompUpDownRatio.Value;
 			}
 
 			Characteristic_show();
@@ -458,7 +458,7 @@ namespace ProcessorInterfaceApp
 				Module1.lq = local1; 
 			}
 
-			double sampling_freq = (double) (*(uint*) ((int) Module1.lq + 8280));
+			double sampling_freq = (double) (*(uint*) ((byte*) Module1.lq + 8280));
 
 			if(index == 1)
 			{
@@ -485,7 +485,7 @@ namespace ProcessorInterfaceApp
 					Module1.lq = lq; 
 				}
 
-				*(int*) ((int) lq + 8348) = (int) (uint) ((double) CompUpDownAttack.Value * sampling_freq / 1000.0);
+				*(int*) ((byte*) lq + 8348) = (int) (uint) ((double) CompUpDownAttack.Value * sampling_freq / 1000.0);
 
 				lq = Module1.lq;
 				if (lq == null)
@@ -509,14 +509,14 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = lq;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((int) Module1.lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(int*) ((int) Module1.GetProcessorInterface() + 8352) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) Module1.lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(int*) ((byte*) Module1.GetProcessorInterface() + 8352) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
 			}			
 			else if(index == 2)
 			{
-				*(int*) ((int) Module1.GetProcessorInterface() + 8352) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((int) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(int*) ((int) Module1.GetProcessorInterface() + 8348) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
+				*(int*) ((byte*) Module1.GetProcessorInterface() + 8352) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((byte*) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(int*) ((byte*) Module1.GetProcessorInterface() + 8348) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
 			}
 
 			Characteristic_show();
@@ -555,7 +555,7 @@ namespace ProcessorInterfaceApp
 				Module1.lq = local1; 
 			}
 
-			double sampling_freq = (double) (*(uint*) ((int) Module1.lq + 8280));
+			double sampling_freq = (double) (*(uint*) ((byte*) Module1.lq + 8280));
 
 			if(index == 1)
 			{
@@ -582,7 +582,7 @@ namespace ProcessorInterfaceApp
 					Module1.lq = lq; 
 				}
 
-				*(int*) ((int) lq + 8364) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
+				*(int*) ((byte*) lq + 8364) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
 				
 				lq = Module1.lq;
 				if (lq == null)
@@ -606,15 +606,15 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = lq;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((int) lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(int*) ((int) Module1.GetProcessorInterface() + 8368) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(int*) ((byte*) Module1.GetProcessorInterface() + 8368) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
 			}
 			else if(index == 2)
 			{
-				*(int*) ((int) Module1.GetProcessorInterface() + 8368) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
+				*(int*) ((byte*) Module1.GetProcessorInterface() + 8368) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
 
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((int) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(int*) ((int) Module1.GetProcessorInterface() + 8364) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((byte*) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(int*) ((byte*) Module1.GetProcessorInterface() + 8364) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
 			}
 			
 			Characteristic_show();
@@ -677,7 +677,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = lq; 
 				}
-				*(short*) ((int) lq + 8336) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
+				*(short*) ((byte*) lq + 8336) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
 
 				lq = Module1.lq;
 				if (lq == null)
@@ -701,14 +701,14 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = lq;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((int) lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(short*) ((int) Module1.GetProcessorInterface() + 8338) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(short*) ((byte*) Module1.GetProcessorInterface() + 8338) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
 			}			
 			else if(index == 2)
 			{
-				*(short*) ((int) Module1.GetProcessorInterface() + 8338) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((int) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
-					*(short*) ((int) Module1.GetProcessorInterface() + 8336) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
+				*(short*) ((byte*) Module1.GetProcessorInterface() + 8338) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) (MainFormHandle*) ((byte*) Module1.GetProcessorInterface() + 11304))).Target).Stereo_Mono.Text == "Stereo")
+					*(short*) ((byte*) Module1.GetProcessorInterface() + 8336) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
 			}
 
 			Characteristic_show();	
@@ -741,7 +741,7 @@ namespace ProcessorInterfaceApp
 				Module1.lq = local1; 
 			}
 
-			double sampling_freq = (double) (*(uint*) ((int) Module1.lq + 8280));
+			double sampling_freq = (double) (*(uint*) ((byte*) Module1.lq + 8280));
 
 			if((t == "Out1"))
 			{
@@ -766,7 +766,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownRatio.Value = (decimal) *(double*) ((int) Module1.lq + 8376);
+				CompUpDownRatio.Value = (decimal) *(double*) ((byte*) Module1.lq + 8376);
 
 				if (Module1.lq == null)
 				{ 
@@ -789,7 +789,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownAttack.Value = (decimal) (*(uint*) ((int) Module1.lq + 8348) / (sampling_freq / 1000.0));
+				CompUpDownAttack.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8348) / (sampling_freq / 1000.0));
 
 				if (Module1.lq == null)
 				{ 
@@ -812,7 +812,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownRelease.Value = (decimal) (*(uint*) ((int) Module1.lq + 8364) / sampling_freq);
+				CompUpDownRelease.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8364) / sampling_freq);
 
 				if (Module1.lq == null)
 				{ 
@@ -835,7 +835,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((int) Module1.lq + 8336) << 1) / (double) 8250) * 20, 2);
+				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((byte*) Module1.lq + 8336) << 1) / (double) 8250) * 20, 2);
 			}
 			if(t == "Out2")
 			{
@@ -860,7 +860,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownRatio.Value = (decimal) *(double*) ((int) Module1.lq + 8384);
+				CompUpDownRatio.Value = (decimal) *(double*) ((byte*) Module1.lq + 8384);
 
 				if (Module1.lq == null)
 				{ 
@@ -883,7 +883,7 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownAttack.Value = (decimal) (*(uint*) ((int) Module1.lq + 8352) / (sampling_freq / 1000.0));
+				CompUpDownAttack.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8352) / (sampling_freq / 1000.0));
 
 				if (Module1.lq == null)
 				{ 
@@ -906,9 +906,9 @@ namespace ProcessorInterfaceApp
 					}
 					Module1.lq = local1; 
 				}
-				CompUpDownRelease.Value = (decimal) (*(uint*) ((int) Module1.lq + 8368) / sampling_freq);
+				CompUpDownRelease.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8368) / sampling_freq);
 
-				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((int) Module1.GetProcessorInterface() + 32 + 8306) << 1) / (double) 8250) * 20, 2);
+				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((byte*) Module1.GetProcessorInterface() + 32 + 8306) << 1) / (double) 8250) * 20, 2);
 			}
 		}
 

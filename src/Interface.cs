@@ -280,6 +280,8 @@ namespace ProcessorInterfaceApp
 		private System.Windows.Forms.TextBox textBoxInAB;
 		private System.Windows.Forms.TextBox textBoxOut12;
 		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button buttonCompressor1;
+		private System.Windows.Forms.Button buttonCompressor2;
 		private System.Windows.Forms.NumericUpDown LP1UpDown1;
 		private System.Windows.Forms.TabPage tabPage3;
 		private System.Windows.Forms.GroupBox BodeDiagram2;

@@ -43,6 +43,25 @@ internal static unsafe class Bench
         return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
     }
 
+    // Runs inside the next modal dialog of type T once it shows; the action must close it.
+    public static void OnDialog<T>(Action<T> inside) where T : Form
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is T dialog && f.Visible && !(f is Form1))
+                {
+                    timer.Dispose();
+                    inside(dialog);
+                    return;
+                }
+            }
+        };
+        timer.Start();
+    }
+
     public static ArrayList List(int handle)
     {
         return (ArrayList)GCHandle.FromIntPtr(new IntPtr(handle)).Target;

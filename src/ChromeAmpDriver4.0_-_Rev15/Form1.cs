@@ -483,9 +483,9 @@ namespace ProcessorInterfaceApp
           }
 			}
 
-        private void buttonCompressor_Click(object sender, EventArgs e)
+        private unsafe void buttonCompressor_Click(object sender, EventArgs e)
         {
-
+            Module1.ShowMessageForm(Module1.GetProcessorInterface(), sender == buttonCompressor2 ? "Out2" : "Out1");
         }
 
         protected override void Dispose(bool disposing)

@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ProcessorInterfaceApp;
+using Xunit;
+
+public unsafe class DialogTests
+{
+    private static decimal[] CompressorValues(Form5 dialog)
+    {
+        return new[] { "CompUpDownThreshold", "CompUpDownRatio", "CompUpDownAttack", "CompUpDownRelease" }
+            .Select(name => Bench.Get<NumericUpDown>(dialog, name).Value).ToArray();
+    }
+
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    public void CompressorButtonOpensThatOutputsCompressorWhichThenCompressesIt(int output)
+    {
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Bench.Get<Button>(form, "Stereo_Mono").PerformClick();
+        Bench.Get<TabControl>(form, "tabControl1").SelectedIndex = output;
+        decimal[] opened = null, reopened = null;
+        Bench.OnDialog<Form5>(d =>
+        {
+            opened = CompressorValues(d);
+            Bench.Get<NumericUpDown>(d, "CompUpDownThreshold").Value = -6;
+            Bench.Get<NumericUpDown>(d, "CompUpDownRatio").Value = 10;
+            d.Close();
+        });
+        Bench.Get<Button>(form, "buttonCompressor" + output).PerformClick();
+        Assert.Equal(new[] { 18m, 1m, 0.5m, 0.01m }, opened);
+
+        short[] input = Bench.Tones(1000, 1000, 24000, 32000);
+        short[] compressed = Bench.Process(p, input);
+        Assert.True(Bench.Rms(compressed, output - 1) < Bench.Rms(input, output - 1) / 4);
+        Assert.Equal(Bench.Rms(input, 2 - output), Bench.Rms(compressed, 2 - output));
+
+        Bench.OnDialog<Form5>(d => { reopened = CompressorValues(d); d.Close(); });
+        Bench.Get<Button>(form, "buttonCompressor" + output).PerformClick();
+        Assert.Equal(new[] { -6m, 10m, 0.5m, 0.01m }, reopened);
+    }
+
+    [Theory]
+    [InlineData("buttonOut1", "LP1UpDown1", "LP2UpDown1")]
+    [InlineData("buttonOut2", "LP2UpDown1", "LP1UpDown1")]
+    public void StereoLinkCopiesTheKeptOutputAndThenLinksBoth(string answer, string kept, string copied)
+    {
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Button link = Bench.Get<Button>(form, "Stereo_Mono");
+        link.PerformClick();
+        Assert.Equal("Mono", link.Text);
+        Bench.Get<NumericUpDown>(form, kept).Value = 1000;
+        Assert.Equal(24000, Bench.Get<NumericUpDown>(form, copied).Value);
+        Bench.OnDialog<Form2>(d => Bench.Get<Button>(d, answer).PerformClick());
+        link.PerformClick();
+        Assert.Equal("Stereo", link.Text);
+        Assert.Equal(1000, Bench.Get<NumericUpDown>(form, copied).Value);
+        Bench.Get<NumericUpDown>(form, "EQ2UpDownGain1").Value = 6;
+        Assert.Equal(6, Bench.Get<NumericUpDown>(form, "EQ2UpDownGain2").Value);
+    }
+
+    [Fact]
+    public void AboutButtonShowsTheAboutBoxUntilItsOk()
+    {
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        string shown = null;
+        Bench.OnDialog<Form3>(d => { shown = d.Text; Bench.Get<Button>(d, "buttonOK").PerformClick(); });
+        Bench.Get<Button>(form, "About").PerformClick();
+        Assert.Equal("About", shown);
+    }
+
+    // Picks the file in the next file dialog, or cancels it when path is null.
+    private static void AnswerFileDialog(string path)
+    {
+        Bench.OnDialog<Form>(d =>
+        {
+            if (path == null)
+            {
+                d.CancelButton.PerformClick();
+                return;
+            }
+            foreach (Control c in All(d))
+                if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = path;
+            d.AcceptButton.PerformClick();
+        });
+    }
+
+    private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control child in All(c)) yield return child;
+        }
+    }
+
+    [Fact]
+    public void PresetSavedThenLoadedRestoresEveryControlAndTheSound()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Bench.Get<Button>(form, "Stereo_Mono").PerformClick();
+        Bench.Get<TrackBar>(form, "inALevel").Value = 80;
+        Bench.Get<TrackBar>(form, "out2Level").Value = 60;
+        Bench.Get<ComboBox>(form, "choiceOuput2").Text = "A+B";
+        Bench.Get<Button>(form, "mute2").PerformClick();
+        Bench.Get<TextBox>(form, "textBoxItemName").Text = "Live";
+        Bench.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+        Bench.Get<Button>(form, "pola1").PerformClick();
+        Bench.Get<NumericUpDown>(form, "delayUpDown1").Value = 5;
+        Bench.Get<NumericUpDown>(form, "LP1UpDown1").Value = 2000;
+        Bench.Get<ComboBox>(form, "LP1Choice").Text = "12dB But";
+        Bench.Get<NumericUpDown>(form, "EQ4UpDownGain1").Value = 6;
+        short[] input = Bench.Tones(3000, 200, 9600, 8000);
+        short[] sound = Bench.Process(p, input);
+        AnswerFileDialog(path);
+        Bench.Get<Button>(form, "buttonSaveAll").PerformClick();
+        Assert.True(File.Exists(path));
+
+        form = Bench.Open(out p);
+        AnswerFileDialog(path);
+        Bench.Get<Button>(form, "buttonLoadAll").PerformClick();
+        Assert.Equal("Live", Bench.Get<TextBox>(form, "textBoxItemName").Text);
+        Assert.Equal("Mono", Bench.Get<Button>(form, "Stereo_Mono").Text);
+        Assert.Equal(80, Bench.Get<TrackBar>(form, "inALevel").Value);
+        Assert.Equal("A+B", Bench.Get<ComboBox>(form, "choiceOuput2").Text);
+        Assert.Equal("Off", Bench.Get<Button>(form, "mute2").Text);
+        Assert.Equal("Inv.", Bench.Get<Button>(form, "pola1").Text);
+        Assert.Equal("12dB But", Bench.Get<ComboBox>(form, "LP1Choice").Text);
+        Assert.Equal(sound, Bench.Process(p, input));
+    }
+
+    [Theory]
+    [InlineData("buttonSaveAll")]
+    [InlineData("buttonLoadAll")]
+    public void CancellingTheFileDialogChangesNothing(string button)
+    {
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Bench.Get<TextBox>(form, "textBoxItemName").Text = "Untouched";
+        short[] input = Bench.Tones(1000, 100, 4800);
+        AnswerFileDialog(null);
+        Bench.Get<Button>(form, button).PerformClick();
+        Assert.Equal("Untouched", Bench.Get<TextBox>(form, "textBoxItemName").Text);
+        Assert.Equal(input, Bench.Process(p, input));
+    }
+}
