@@ -44,7 +44,7 @@ namespace ProcessorInterfaceApp
         private double Delay(double[] line, double x, int samples)
         {
             line[delayPosition] = x;
-            return line[(delayPosition - Math.Min(Math.Max(samples, 0), DelayLength - 1)) & (DelayLength - 1)];
+            return line[(delayPosition - samples) & (DelayLength - 1)];
         }
 
         // lowPass is Filter1_12 or Filter2_12: every other filter of that output lies at a multiple of 288 bytes from it.
