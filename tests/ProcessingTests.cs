@@ -115,6 +115,23 @@ public unsafe class ProcessingTests
         Assert.InRange(GainDb(p, raised, 2 - output), -0.1, 0.1);
     }
 
+    [Theory]
+    [InlineData("LS", 300, 6, 100, 4.9)]
+    [InlineData("HS", 3000, 6, 10000, 5.8)]
+    [InlineData("EQ1", 1000, 12, 1000, 12)]
+    [InlineData("EQ6", 1000, 12, 1000, 12)]
+    public void ShelfOrEqAt0HzLeavesTheSoundAndARealFrequencyThenTakesEffect(string band, int frequency, int gain, double tone, double db)
+    {
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Bench.Get<NumericUpDown>(form, band + "UpDownFreq1").Value = 0;
+        Bench.Get<NumericUpDown>(form, band + "UpDownGain1").Value = gain;
+        short[] input = Bench.Tones(1000, 100, 4800);
+        Assert.Equal(input, Bench.Process(p, input));
+        Bench.Get<NumericUpDown>(form, band + "UpDownFreq1").Value = frequency;
+        Assert.InRange(GainDb(p, tone, 0), db - 0.3, db + 0.3);
+        Assert.InRange(GainDb(p, tone, 1), db - 0.3, db + 0.3);
+    }
+
     [Fact]
     public void MuteSilencesBothOutputsAndOffSilencesOne()
     {

@@ -25,6 +25,7 @@ namespace ProcessorInterfaceApp
               double Q2 = Math.Pow(Math.Pow(2,EQNoctave2),0.5 ) / (Math.Pow(2,EQNoctave2)-1);
               double alpha2 = Math.Pow(10, EQGaindB2 / -40) * Q2;
               double beta2 = Math.Pow(10, EQGaindB2 / 40) * Q2;
+              if (EQ6UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->ix.filter[3]); else
               Module1.SetPeakingEq(&Module1.GetProcessorInterface()->ix.filter[3], sampleRate2, EQfreq2, alpha2, beta2);
 
               if ((Stereo_Mono.Text == "Stereo"))
@@ -69,6 +70,7 @@ namespace ProcessorInterfaceApp
               double Q2 = Math.Pow(Math.Pow(2, EQNoctave2), 0.5) / (Math.Pow(2, EQNoctave2) - 1);
               double alpha2 = Math.Pow(10, EQGaindB2 / -40) * Q2; 
               double beta2 = Math.Pow(10, EQGaindB2 / 40) * Q2;
+              if (EQ6UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->ix.filter[4]); else
               Module1.SetPeakingEq(&Module1.GetProcessorInterface()->ix.filter[4], sampleRate2, EQfreq2, alpha2, beta2);
 
           if ((Stereo_Mono.Text == "Stereo"))

@@ -57,12 +57,14 @@ double           vol;
 
 
 	  if (fx==1) {
+	    if (HSUpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9000)); else
 	    Module1.SetBandPass ((Filter*)((byte*)Module1.GetProcessorInterface() + 9000),alfa,salrx,salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      HSUpDownFreq2.Value = HSUpDownFreq1.Value;
 	      HSUpDownGain2.Value = HSUpDownGain1.Value;
 	    }
 	  } else if (fx==2) {
+	    if (HSUpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9144)); else
 	    Module1.SetBandPass ((Filter*)((byte*)Module1.GetProcessorInterface() + 9144),alfa,salrx,salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      HSUpDownFreq1.Value = HSUpDownFreq2.Value;
@@ -161,12 +163,14 @@ double              VOLUMEN2X;
 	    VOLUMEN2X = Math.Pow(10,(vx/-20));
 
 	  if (fx==1) {
+	    if (LSUpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9288)); else
 	    Module1.SetBandPassGain ((Filter*)((byte*)Module1.GetProcessorInterface() + 9288),alfa,salrx,salry,VOLUMEN2X);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      LSUpDownFreq2.Value = LSUpDownFreq1.Value;
 	      LSUpDownGain2.Value = LSUpDownGain1.Value;
 	    }
 	  } else if (fx==2) {
+	    if (LSUpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9432)); else
 	    Module1.SetBandPassGain ((Filter*)((byte*)Module1.GetProcessorInterface() + 9432),alfa,salrx,salry,VOLUMEN2X);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      LSUpDownFreq1.Value = LSUpDownFreq2.Value;
@@ -250,6 +254,7 @@ double              VOLUMEN2X;
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
 	    salry = Math.Pow(10,(vary / 40)) * gaixu;
 
+	    if (EQ1UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9576)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 9576),alfa,pulsa,salrx, salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ1UpDownFreq2.Value = EQ1UpDownFreq1.Value;
@@ -286,6 +291,7 @@ double              VOLUMEN2X;
 	    xsd = Math.Pow(10,(vary / -40)) * valcd;
 	    dwd = Math.Pow(10,(vary / 40)) * valcd;
 
+	    if (EQ1UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9720)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 9720),alfa,pulsa,xsd, dwd);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ1UpDownFreq1.Value = EQ1UpDownFreq2.Value;
@@ -342,6 +348,7 @@ double              VOLUMEN2X;
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
 	    salry = Math.Pow(10,(vary / 40)) * gaixu;
 
+	    if (EQ2UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 9864)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 9864),alfa,pulsa,salrx, salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ2UpDownFreq2.Value = EQ2UpDownFreq1.Value;
@@ -371,6 +378,7 @@ double              VOLUMEN2X;
 	    x = Math.Pow(10,(vary / -40)) * valcd;
 	    x1 = Math.Pow(10,(vary / 40)) * valcd;
 
+	    if (EQ2UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10008)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10008),alfa,pulsa,x, x1);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ2UpDownFreq1.Value = EQ2UpDownFreq2.Value;
@@ -427,6 +435,7 @@ double              VOLUMEN2X;
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
 	    salry = Math.Pow(10,(vary / 40)) * gaixu;
 
+	    if (EQ3UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10152)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10152),alfa,pulsa,salrx, salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ3UpDownFreq2.Value = EQ3UpDownFreq1.Value;
@@ -456,6 +465,7 @@ double              VOLUMEN2X;
 	    x = Math.Pow(10,(vary / -40)) * valcd;
 	    x1 = Math.Pow(10,(vary / 40)) * valcd;
 
+	    if (EQ3UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10296)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10296),alfa,pulsa,x, x1);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ3UpDownFreq1.Value = EQ3UpDownFreq2.Value;
@@ -512,6 +522,7 @@ double              VOLUMEN2X;
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
 	    salry = Math.Pow(10,(vary / 40)) * gaixu;
 
+	    if (EQ4UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10440)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10440),alfa,pulsa,salrx, salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ4UpDownFreq2.Value = EQ4UpDownFreq1.Value;
@@ -541,6 +552,7 @@ double              VOLUMEN2X;
 	    x = Math.Pow(10,(vary / -40)) * valcd;
 	    x1 = Math.Pow(10,(vary / 40)) * valcd;
 
+	    if (EQ4UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10584)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10584),alfa,pulsa,x, x1);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ4UpDownFreq1.Value = EQ4UpDownFreq2.Value;
@@ -597,6 +609,7 @@ double              VOLUMEN2X;
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
 	    salry = Math.Pow(10,(vary / 40)) * gaixu;
 
+	    if (EQ5UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10728)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10728),alfa,pulsa,salrx, salry);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ5UpDownFreq2.Value = EQ5UpDownFreq1.Value;
@@ -626,6 +639,7 @@ double              VOLUMEN2X;
 	    x = Math.Pow(10,(vary / -40)) * valcd;
 	    x1 = Math.Pow(10,(vary / 40)) * valcd;
 
+	    if (EQ5UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState((Filter*)((byte*)Module1.GetProcessorInterface() + 10872)); else
 	    Module1.SetPeakingEq ((Filter*)((byte*)Module1.GetProcessorInterface() + 10872),alfa,pulsa,x, x1);
 	    if (Stereo_Mono.Text=="Stereo") {
 	      EQ5UpDownFreq1.Value = EQ5UpDownFreq2.Value;
