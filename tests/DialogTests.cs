@@ -42,21 +42,42 @@ public unsafe class DialogTests
         Assert.Equal(new[] { -6m, 10m, 0.5m, 0.01m }, reopened);
     }
 
+    // Every setting of output n that the stereo link copies, in its order.
+    private static string[] OutputSettings(Form1 form, int n)
+    {
+        string[] names = new[] { "LP#UpDown1", "LP#Choice", "HP#UpDown1", "HP#Choice", "LSUpDownFreq#", "LSUpDownGain#", "HSUpDownFreq#", "HSUpDownGain#" }
+            .Concat(Enumerable.Range(1, 6).SelectMany(k => new[] { "Freq", "Gain", "BW" }.Select(v => "EQ" + k + "UpDown" + v + "#")))
+            .Concat(new[] { "delayUpDown#", "pola#" }).ToArray();
+        return names.Select(name => Bench.Get<Control>(form, name.Replace("#", n.ToString())))
+            .Select(c => c is NumericUpDown u ? u.Value.ToString() : c.Text).ToArray();
+    }
+
     [Theory]
-    [InlineData("buttonOut1", "LP1UpDown1", "LP2UpDown1")]
-    [InlineData("buttonOut2", "LP2UpDown1", "LP1UpDown1")]
-    public void StereoLinkCopiesTheKeptOutputAndThenLinksBoth(string answer, string kept, string copied)
+    [InlineData("buttonOut1", 1, 2)]
+    [InlineData("buttonOut2", 2, 1)]
+    public void StereoLinkCopiesTheKeptOutputAndThenLinksBoth(string answer, int kept, int copied)
     {
         Form1 form = Bench.Open(out ProcessorInterface* p);
         Button link = Bench.Get<Button>(form, "Stereo_Mono");
         link.PerformClick();
         Assert.Equal("Mono", link.Text);
-        Bench.Get<NumericUpDown>(form, kept).Value = 1000;
-        Assert.Equal(24000, Bench.Get<NumericUpDown>(form, copied).Value);
+        // The outputs differ in more than one value of a block.
+        Bench.Get<NumericUpDown>(form, "LP" + kept + "UpDown1").Value = 1000;
+        Bench.Get<ComboBox>(form, "LP" + copied + "Choice").Text = "24dB LR";
+        Bench.Get<NumericUpDown>(form, "EQ1UpDownFreq" + kept).Value = 1000;
+        Bench.Get<NumericUpDown>(form, "EQ1UpDownGain" + kept).Value = -12;
+        Bench.Get<NumericUpDown>(form, "EQ1UpDownBW" + copied).Value = 2;
+        string[] before = OutputSettings(form, kept);
+        Assert.NotEqual(before, OutputSettings(form, copied));
         Bench.OnDialog<Form2>(d => Bench.Get<Button>(d, answer).PerformClick());
         link.PerformClick();
         Assert.Equal("Stereo", link.Text);
-        Assert.Equal(1000, Bench.Get<NumericUpDown>(form, copied).Value);
+        Assert.Equal(before, OutputSettings(form, kept));
+        Assert.Equal(before, OutputSettings(form, copied));
+        short[] input = Bench.Tones(1000, 1000, 24000);
+        short[] output = Bench.Process(p, input);
+        Assert.Equal(Bench.Rms(output, kept - 1), Bench.Rms(output, copied - 1));
+        Assert.True(Bench.Rms(output, 0) < Bench.Rms(input, 0) / 4);
         Bench.Get<NumericUpDown>(form, "EQ2UpDownGain1").Value = 6;
         Assert.Equal(6, Bench.Get<NumericUpDown>(form, "EQ2UpDownGain2").Value);
     }

@@ -182,7 +182,6 @@ namespace ProcessorInterfaceApp
 			}
 			else
 			{
-				Stereo_Mono.Text = "Stereo";
 
                 Module1.ShowForm2(Module1.GetProcessorInterface());
 
@@ -261,6 +260,7 @@ namespace ProcessorInterfaceApp
                     pola_Click(1);
 
                 }
+                Stereo_Mono.Text = "Stereo";
 			}
 		}
 		
