@@ -46,6 +46,25 @@ public unsafe class StartTests
         Assert.InRange(LowestCurveRow(Bench.Get<GroupBox>(form, "BodeDiagram2")), 221, 225); // -12 dB, 26 pixels for 3 dB
     }
 
+    // 0 Hz resets the filter: both outputs' curves stay flat, not NaN (not drawn where NaN becomes int.MinValue).
+    [Theory]
+    [InlineData("HSUpDownFreq1", "HSUpDownGain1")]
+    [InlineData("LSUpDownFreq1", "LSUpDownGain1")]
+    [InlineData("EQ1UpDownFreq1", "EQ1UpDownGain1")]
+    [InlineData("EQ6UpDownFreq1", "EQ6UpDownGain1")]
+    public void ShelfOrEqAt0HzDrawsAFlatCurve(string freq, string gain)
+    {
+        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Bench.Get<NumericUpDown>(form, freq).Value = 0;
+        Bench.Get<NumericUpDown>(form, gain).Value = 12;
+        for (int tab = 1; tab <= 2; tab++)
+        {
+            Bench.Get<TabControl>(form, "tabControl1").SelectedIndex = tab;
+            Application.DoEvents();
+            Assert.InRange(LowestCurveRow(Bench.Get<GroupBox>(form, "BodeDiagram" + tab)), 117, 121);
+        }
+    }
+
     // Lowest row of the Bode diagram's plot area that holds a white pixel of the curve.
     private static int LowestCurveRow(GroupBox box)
     {

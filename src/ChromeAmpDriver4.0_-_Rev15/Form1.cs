@@ -55,6 +55,7 @@ namespace ProcessorInterfaceApp
 				T2 = Math.Pow( H  / alpha2_EQ14 + T1, 0.5 )/Math.Pow( H  / beta2_EQ14 + T1, 0.5 );
                 yn =  Math.Log10(T2) * 20;
 				
+				if (EQ6UpDownFreq1.Value == (decimal)0.0) yn = 0;
 				TabEQ6_1[n - 1]=(int) (dBCoef * yn /3);
 			}	
 			BodeDiagram_Make(1);
@@ -98,6 +99,7 @@ namespace ProcessorInterfaceApp
 				T2 = Math.Pow( H  / alpha2_EQ15 + T1, 0.5 )/Math.Pow( H  / beta2_EQ15 + T1, 0.5 );
 
                 yn =  Math.Log10(T2) * 20;
+				if (EQ6UpDownFreq2.Value == (decimal)0.0) yn = 0;
 				TabEQ6_2[n - 1]=(int) (dBCoef * yn/ 3);
 			}		
 			BodeDiagram_Make(2);

@@ -87,6 +87,7 @@ double           vol;
 
 	      alfa = Math.Log10(alfa) * 20;
 
+	      if (HSUpDownFreq1.Value == (decimal)0.0) alfa = 0;
 	      *(int*)((byte*)TabHighShelfFilter1 - 4 + i*4)  = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -105,6 +106,7 @@ double           vol;
 
 	      alfa = Math.Log10(alfa) * 20;
 
+	      if (HSUpDownFreq2.Value == (decimal)0.0) alfa = 0;
 	      *(int*)((byte*)TabHighShelfFilter2 - 4 + i*4)  = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(2);
@@ -193,6 +195,7 @@ double              VOLUMEN2X;
 
 	      alfa = (Math.Log10(alfa) *20) - vx;
 
+	      if (LSUpDownFreq1.Value == (decimal)0.0) alfa = 0;
 	      *(int*)((byte*)TabLowShelfFilter1 - 4  + i*4)  = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -210,6 +213,7 @@ double              VOLUMEN2X;
 	      alfa = (alfa / resultW);
 
 	      alfa = (Math.Log10(alfa) *20) - vx;
+	      if (LSUpDownFreq2.Value == (decimal)0.0) alfa = 0;
 	      *(int*)((byte*)TabLowShelfFilter2 - 4 + i*4)  = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(2);
@@ -270,6 +274,7 @@ double              VOLUMEN2X;
 	      valc = ((1) - ((gama) * (2)) + ((gama) * (gama)));
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
+	      if (EQ1UpDownFreq1.Value == (decimal)0.0) gama = 0;
 	      *(int*)((byte*)TabEQ1_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -307,6 +312,7 @@ double              VOLUMEN2X;
 
 	      vary3 = Math.Pow((vary1 / (xsd * xsd) + (vary2)), 0.5) / Math.Pow((vary1 / (dwd * dwd) + (vary2)), 0.5);
 	      varu = (Math.Log10(vary3) *20);
+	      if (EQ1UpDownFreq2.Value == (decimal)0.0) varu = 0;
 	      *(int*)((byte*)TabEQ1_2 - 4 + i*4) = ((int)((dBCoef * varu) / 3));
 	    }
 	    BodeDiagram_Make(2);
@@ -363,6 +369,7 @@ double              VOLUMEN2X;
 	      valc = ((1) - ((gama) * (2)) + ((gama) * (gama)));
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
+	      if (EQ2UpDownFreq1.Value == (decimal)0.0) gama = 0;
 	      *(int*)((byte*)TabEQ2_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -394,6 +401,7 @@ double              VOLUMEN2X;
 
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
+	      if (EQ2UpDownFreq2.Value == (decimal)0.0) vd = 0;
 	      *(int*)((byte*)TabEQ2_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
@@ -450,6 +458,7 @@ double              VOLUMEN2X;
 	      valc = ((1) - ((gama) * (2)) + ((gama) * (gama)));
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
+	      if (EQ3UpDownFreq1.Value == (decimal)0.0) gama = 0;
 	      *(int*)((byte*)TabEQ3_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -481,6 +490,7 @@ double              VOLUMEN2X;
 
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
+	      if (EQ3UpDownFreq2.Value == (decimal)0.0) vd = 0;
 	      *(int*)((byte*)TabEQ3_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
@@ -537,6 +547,7 @@ double              VOLUMEN2X;
 	      valc = ((1) - ((gama) * (2)) + ((gama) * (gama)));
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
+	      if (EQ4UpDownFreq1.Value == (decimal)0.0) gama = 0;
 	      *(int*)((byte*)TabEQ4_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -568,6 +579,7 @@ double              VOLUMEN2X;
 
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
+	      if (EQ4UpDownFreq2.Value == (decimal)0.0) vd = 0;
 	      *(int*)((byte*)TabEQ4_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
@@ -624,6 +636,7 @@ double              VOLUMEN2X;
 	      valc = ((1) - ((gama) * (2)) + ((gama) * (gama)));
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
+	      if (EQ5UpDownFreq1.Value == (decimal)0.0) gama = 0;
 	      *(int*)((byte*)TabEQ5_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
@@ -655,6 +668,7 @@ double              VOLUMEN2X;
 
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
+	      if (EQ5UpDownFreq2.Value == (decimal)0.0) vd = 0;
 	      *(int*)((byte*)TabEQ5_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
