@@ -340,78 +340,78 @@ namespace ProcessorInterfaceApp
 			else if((text == "Out2")) 
 				index = 2;
 		
-			if (Module1.lq == null)
+			if (Module1.processorInterface == null)
 			{ 
-				ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+				ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 				try
 				{
-					if (local1 != null)
+					if (processorInterface != null)
 					{ 
-						local1 = Module1.ps(local1); 
+						processorInterface = Module1.InitProcessorInterface(processorInterface); 
 					}
 					else
 					{
-						local1 = null; 
+						processorInterface = null; 
 					}
 				}
 				catch
 				{
-					Module1.delete((void *) local1); 
+					Module1.delete(processorInterface); 
 					throw;
 				}
-				Module1.lq = local1; 
+				Module1.processorInterface = processorInterface; 
 			}
 		
 			if(index == 1)
 			{
-				ProcessorInterface* lq = Module1.lq; 
-				if (lq == null)
+				ProcessorInterface* processorInterface = Module1.processorInterface; 
+				if (processorInterface == null)
 				{ 
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq; 
+					Module1.processorInterface = processorInterface; 
 				}
 
-				*(double*) ((byte*) lq + 8376) = (double) CompUpDownRatio.Value;
+				*(double*) ((byte*) processorInterface + 8376) = (double) CompUpDownRatio.Value;
 
-				lq = Module1.lq;
-				if (lq == null)
+				processorInterface = Module1.processorInterface;
+				if (processorInterface == null)
 				{
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq;
+					Module1.processorInterface = processorInterface;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) Module1.lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) Module1.processorInterface + 11304))).Target).Stereo_Mono.Text == "Stereo")
 					*(double*) ((byte*) Module1.GetProcessorInterface() + 8384) = (double) CompUpDownRatio.Value;
 			}			
 			else if(index == 2)
@@ -436,80 +436,80 @@ namespace ProcessorInterfaceApp
 			else if((text == "Out2")) 
 				index = 2;
 			
-			if (Module1.lq == null)
+			if (Module1.processorInterface == null)
 			{ 
-				ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+				ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 				try
 				{
-					if (local1 != null)
+					if (processorInterface != null)
 					{ 
-						local1 = Module1.ps(local1); 
+						processorInterface = Module1.InitProcessorInterface(processorInterface); 
 					}
 					else
 					{
-						local1 = null; 
+						processorInterface = null; 
 					}
 				}
 				catch
 				{
-					Module1.delete((void *) local1); 
+					Module1.delete(processorInterface); 
 					throw;
 				}
-				Module1.lq = local1; 
+				Module1.processorInterface = processorInterface; 
 			}
 
-			double sampling_freq = (double) (*(uint*) ((byte*) Module1.lq + 8280));
+			double sampling_freq = Module1.processorInterface->sr;
 
 			if(index == 1)
 			{
-				ProcessorInterface* lq = Module1.lq; 
-				if (lq == null)
+				ProcessorInterface* processorInterface = Module1.processorInterface; 
+				if (processorInterface == null)
 				{ 
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq; 
+					Module1.processorInterface = processorInterface; 
 				}
 
-				*(int*) ((byte*) lq + 8348) = (int) (uint) ((double) CompUpDownAttack.Value * sampling_freq / 1000.0);
+				*(int*) ((byte*) processorInterface + 8348) = (int) (uint) ((double) CompUpDownAttack.Value * sampling_freq / 1000.0);
 
-				lq = Module1.lq;
-				if (lq == null)
+				processorInterface = Module1.processorInterface;
+				if (processorInterface == null)
 				{
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq;
+					Module1.processorInterface = processorInterface;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) Module1.lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) Module1.processorInterface + 11304))).Target).Stereo_Mono.Text == "Stereo")
 					*(int*) ((byte*) Module1.GetProcessorInterface() + 8352) = (int) (uint) ((double) CompUpDownAttack.Value * (sampling_freq / 1000.0));
 			}			
 			else if(index == 2)
@@ -533,80 +533,80 @@ namespace ProcessorInterfaceApp
 			else if((text == "Out2")) 
 				index = 2;
 			
-			if (Module1.lq == null)
+			if (Module1.processorInterface == null)
 			{ 
-				ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+				ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 				try
 				{
-					if (local1 != null)
+					if (processorInterface != null)
 					{ 
-						local1 = Module1.ps(local1); 
+						processorInterface = Module1.InitProcessorInterface(processorInterface); 
 					}
 					else
 					{
-						local1 = null; 
+						processorInterface = null; 
 					}
 				}
 				catch
 				{
-					Module1.delete((void *) local1); 
+					Module1.delete(processorInterface); 
 					throw;
 				}
-				Module1.lq = local1; 
+				Module1.processorInterface = processorInterface; 
 			}
 
-			double sampling_freq = (double) (*(uint*) ((byte*) Module1.lq + 8280));
+			double sampling_freq = Module1.processorInterface->sr;
 
 			if(index == 1)
 			{
-				ProcessorInterface* lq = Module1.lq; 
-				if (lq == null)
+				ProcessorInterface* processorInterface = Module1.processorInterface; 
+				if (processorInterface == null)
 				{ 
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq; 
+					Module1.processorInterface = processorInterface; 
 				}
 
-				*(int*) ((byte*) lq + 8364) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
+				*(int*) ((byte*) processorInterface + 8364) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
 				
-				lq = Module1.lq;
-				if (lq == null)
+				processorInterface = Module1.processorInterface;
+				if (processorInterface == null)
 				{
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq;
+					Module1.processorInterface = processorInterface;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) processorInterface + 11304))).Target).Stereo_Mono.Text == "Stereo")
 					*(int*) ((byte*) Module1.GetProcessorInterface() + 8368) = (int) (uint) ((double) CompUpDownRelease.Value * sampling_freq);
 			}
 			else if(index == 2)
@@ -631,77 +631,77 @@ namespace ProcessorInterfaceApp
 			else if((text == "Out2")) 
 				index = 2;			
 			
-			if (Module1.lq == null)
+			if (Module1.processorInterface == null)
 			{ 
-				ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+				ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 				try
 				{
-					if (local1 != null)
+					if (processorInterface != null)
 					{ 
-						local1 = Module1.ps(local1); 
+						processorInterface = Module1.InitProcessorInterface(processorInterface); 
 					}
 					else
 					{
-						local1 = null; 
+						processorInterface = null; 
 					}
 				}
 				catch
 				{
-					Module1.delete((void *) local1); 
+					Module1.delete(processorInterface); 
 					throw;
 				}
-				Module1.lq = local1; 
+				Module1.processorInterface = processorInterface; 
 			}
 
 			if(index == 1)
 			{
-				ProcessorInterface* lq = Module1.lq; 
-				if (lq == null)
+				ProcessorInterface* processorInterface = Module1.processorInterface; 
+				if (processorInterface == null)
 				{ 
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq; 
+					Module1.processorInterface = processorInterface; 
 				}
-				*(short*) ((byte*) lq + 8336) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
+				*(short*) ((byte*) processorInterface + 8336) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
 
-				lq = Module1.lq;
-				if (lq == null)
+				processorInterface = Module1.processorInterface;
+				if (processorInterface == null)
 				{
-					lq = (ProcessorInterface *) Module1.Allocate(11328u); 
+					processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (lq != null)
+						if (processorInterface != null)
 						{ 
-							lq = Module1.ps(lq); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							lq = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) lq); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = lq;
+					Module1.processorInterface = processorInterface;
 				}
-				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) lq + 11304))).Target).Stereo_Mono.Text == "Stereo")
+				if(((Form1) GCHandle.FromIntPtr(new IntPtr(*(int*) ((byte*) processorInterface + 11304))).Target).Stereo_Mono.Text == "Stereo")
 					*(short*) ((byte*) Module1.GetProcessorInterface() + 8338) = (short) ((ushort) ((uint) (System.Math.Pow(10.0, (double) CompUpDownThreshold.Value / 20.0) * (double) 8250) & 0xFFFFu) >> 1);
 			}			
 			else if(index == 2)
@@ -719,194 +719,194 @@ namespace ProcessorInterfaceApp
 			text = t;
 			labelText.Text = t +"'s Compressor";
 
-			if (Module1.lq == null)
+			if (Module1.processorInterface == null)
 			{ 
-				ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+				ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 				try
 				{
-					if (local1 != null)
+					if (processorInterface != null)
 					{ 
-						local1 = Module1.ps(local1); 
+						processorInterface = Module1.InitProcessorInterface(processorInterface); 
 					}
 					else
 					{
-						local1 = null; 
+						processorInterface = null; 
 					}
 				}
 				catch
 				{
-					Module1.delete((void *) local1); 
+					Module1.delete(processorInterface); 
 					throw;
 				}
-				Module1.lq = local1; 
+				Module1.processorInterface = processorInterface; 
 			}
 
-			double sampling_freq = (double) (*(uint*) ((byte*) Module1.lq + 8280));
+			double sampling_freq = Module1.processorInterface->sr;
 
 			if((t == "Out1"))
 			{
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownRatio.Value = (decimal) *(double*) ((byte*) Module1.lq + 8376);
+				CompUpDownRatio.Value = (decimal) *(double*) ((byte*) Module1.processorInterface + 8376);
 
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownAttack.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8348) / (sampling_freq / 1000.0));
+				CompUpDownAttack.Value = (decimal) (*(uint*) ((byte*) Module1.processorInterface + 8348) / (sampling_freq / 1000.0));
 
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownRelease.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8364) / sampling_freq);
+				CompUpDownRelease.Value = (decimal) (*(uint*) ((byte*) Module1.processorInterface + 8364) / sampling_freq);
 
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((byte*) Module1.lq + 8336) << 1) / (double) 8250) * 20, 2);
+				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((byte*) Module1.processorInterface + 8336) << 1) / (double) 8250) * 20, 2);
 			}
 			if(t == "Out2")
 			{
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownRatio.Value = (decimal) *(double*) ((byte*) Module1.lq + 8384);
+				CompUpDownRatio.Value = (decimal) *(double*) ((byte*) Module1.processorInterface + 8384);
 
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownAttack.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8352) / (sampling_freq / 1000.0));
+				CompUpDownAttack.Value = (decimal) (*(uint*) ((byte*) Module1.processorInterface + 8352) / (sampling_freq / 1000.0));
 
-				if (Module1.lq == null)
+				if (Module1.processorInterface == null)
 				{ 
-					ProcessorInterface* local1 = (ProcessorInterface *) Module1.Allocate(11328u); 
+					ProcessorInterface* processorInterface = (ProcessorInterface *) Module1.Allocate((uint)sizeof(ProcessorInterface)); 
 					try
 					{
-						if (local1 != null)
+						if (processorInterface != null)
 						{ 
-							local1 = Module1.ps(local1); 
+							processorInterface = Module1.InitProcessorInterface(processorInterface); 
 						}
 						else
 						{
-							local1 = null; 
+							processorInterface = null; 
 						}
 					}
 					catch
 					{
-						Module1.delete((void *) local1); 
+						Module1.delete(processorInterface); 
 						throw;
 					}
-					Module1.lq = local1; 
+					Module1.processorInterface = processorInterface; 
 				}
-				CompUpDownRelease.Value = (decimal) (*(uint*) ((byte*) Module1.lq + 8368) / sampling_freq);
+				CompUpDownRelease.Value = (decimal) (*(uint*) ((byte*) Module1.processorInterface + 8368) / sampling_freq);
 
 				CompUpDownThreshold.Value = (decimal) System.Math.Round(System.Math.Log10((double) (ushort) (*(ushort*) ((byte*) Module1.GetProcessorInterface() + 32 + 8306) << 1) / (double) 8250) * 20, 2);
 			}

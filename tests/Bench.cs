@@ -18,18 +18,18 @@ internal static unsafe class Bench
     {
         Environment.SetEnvironmentVariable("WAVE_IN_FILE", wavIn);
         Environment.SetEnvironmentVariable("WAVE_OUT_FILE", wavOut);
-        Module1.lq = Module1.ps((ProcessorInterface*)Module1.Allocate(11328u));
-        return Module1.lq;
+        Module1.processorInterface = Module1.InitProcessorInterface((ProcessorInterface*)Module1.Allocate((uint)sizeof(ProcessorInterface)));
+        return Module1.processorInterface;
     }
 
     private static Form1 shown;
 
-    // ps and pu on the stand-in, the devices closed again, then the main window shown as RunMainForm makes it.
+    // InitProcessorInterface and StartAudio on the stand-in, the devices closed again, then the main window shown as RunMainForm makes it.
     public static Form1 Open(out ProcessorInterface* p)
     {
         shown?.Close();
         p = Start();
-        Assert.True(Module1.pu(p));
+        Assert.True(Module1.StartAudio(p));
         Module1.ShutdownWaveDevices(&p->ix);
         shown = new Form1();
         Module1.SetMainFormHandle((MainFormHandle*)((byte*)p + 11304), shown);

@@ -169,7 +169,7 @@ public unsafe class ProcessingTests
         string output = Path.GetTempFileName();
         ProcessorInterface* p = Bench.Start(Bench.Wav(input), output);
         p->out2Level = 0.5f;
-        Assert.True(Module1.pu(p));
+        Assert.True(Module1.StartAudio(p));
         Thread.Sleep(700);
         Module1.ShutdownWaveDevices(&p->ix);
         byte[] wav = File.ReadAllBytes(output);

@@ -20,9 +20,9 @@ public unsafe class StartTests
     public void StartFailsWhenTheInputCannotBeOpened()
     {
         ProcessorInterface* p = Bench.Start("/nonexistent/input.wav");
-        Assert.False(Module1.pu(p));
-        Assert.True(Module1.pu(Bench.Start()));
-        Module1.ShutdownWaveDevices(&Module1.lq->ix);
+        Assert.False(Module1.StartAudio(p));
+        Assert.True(Module1.StartAudio(Bench.Start()));
+        Module1.ShutdownWaveDevices(&Module1.processorInterface->ix);
     }
 
     [Fact]

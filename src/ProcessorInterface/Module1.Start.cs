@@ -2,10 +2,10 @@ using System;
 using System.Collections;
 using System.Threading;
 
-// Module1's part that the decompiled file lacks: the block's start-up (ps), the devices (pu) and the processing loop.
+// Module1's start-up of the block (InitProcessorInterface), the devices (StartAudio) and the processing loop.
 internal static unsafe partial class Module1
 {
-    internal static ProcessorInterface* lq;
+    internal static ProcessorInterface* processorInterface;
 
     private const uint SampleRate = 48000u;
     private const uint BufferBytes = 1024u; // 256 stereo 16-bit frames
@@ -15,7 +15,7 @@ internal static unsafe partial class Module1
         *e = *f;
     }
 
-    public static ProcessorInterface* ps(ProcessorInterface* p)
+    public static ProcessorInterface* InitProcessorInterface(ProcessorInterface* p)
     {
         for (int i = 0; i < sizeof(ProcessorInterface); i++)
         {
@@ -52,7 +52,7 @@ internal static unsafe partial class Module1
         return p;
     }
 
-    public static bool pu(ProcessorInterface* p)
+    public static bool StartAudio(ProcessorInterface* p)
     {
         Wave_io* pwi = &p->ix;
         ArrayList inputs = new ArrayList();

@@ -405,16 +405,16 @@ internal static unsafe partial class Module1
 
     public static ProcessorInterface* GetProcessorInterface()
     {
-        if (lq == null)
+        if (processorInterface == null)
         {
-            ProcessorInterface* value = (ProcessorInterface*)Allocate(11328u);
+            ProcessorInterface* value = (ProcessorInterface*)Allocate((uint)sizeof(ProcessorInterface));
             bool flag = false;
             ProcessorInterface* result;
             try
             {
                 if (value != null)
                 {
-                    result = ps(value);
+                    result = InitProcessorInterface(value);
                     flag = true;
                 }
                 else
@@ -430,9 +430,9 @@ internal static unsafe partial class Module1
                     delete(value);
                 }
             }
-            lq = result;
+            processorInterface = result;
         }
-        return lq;
+        return processorInterface;
     }
 
     public static void RunMainForm(ProcessorInterface* PIRT)
@@ -663,16 +663,16 @@ internal static unsafe partial class Module1
         }
         else
         {
-            if (lq == null)
+            if (processorInterface == null)
             {
-                ProcessorInterface* value = (ProcessorInterface*)Allocate(11328u);
+                ProcessorInterface* value = (ProcessorInterface*)Allocate((uint)sizeof(ProcessorInterface));
                 bool flag = false;
                 ProcessorInterface* result;
                 try
                 {
                     if (value != null)
                     {
-                        result = ps(value);
+                        result = InitProcessorInterface(value);
                         flag = true;
                     }
                     else
@@ -688,10 +688,10 @@ internal static unsafe partial class Module1
                         delete(value);
                     }
                 }
-                lq = result;
+                processorInterface = result;
             }
-            ProcessorInterface* ptri = lq;
-            if (pu(ptri))
+            ProcessorInterface* ptri = processorInterface;
+            if (StartAudio(ptri))
             {
                 RunMainForm(ptri);
             }
