@@ -34,7 +34,7 @@ namespace ProcessorInterfaceApp
 
 double           vol;
 
-	   alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	   alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    if ((int)vx > 0)
 	      {
 		salry = pulsa;
@@ -142,7 +142,7 @@ double           vol;
 
 double              VOLUMEN2X;
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    if ((int)vx > 0)
 	    {
 		salry = pulsa;
@@ -252,7 +252,7 @@ double              VOLUMEN2X;
    double l;
 
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    gaixu = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
@@ -290,7 +290,7 @@ double              VOLUMEN2X;
    double dwd;
 
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    valcd = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    xsd = Math.Pow(10,(vary / -40)) * valcd;
@@ -348,7 +348,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ2UpDownGain1.Value);
 	    bw    = (double)(EQ2UpDownBW1.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    gaixu = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
@@ -379,7 +379,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ2UpDownGain2.Value);
 	    bw    = (double)(EQ2UpDownBW2.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    valcd = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    x = Math.Pow(10,(vary / -40)) * valcd;
@@ -437,7 +437,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ3UpDownGain1.Value);
 	    bw    = (double)(EQ3UpDownBW1.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    gaixu = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
@@ -468,7 +468,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ3UpDownGain2.Value);
 	    bw    = (double)(EQ3UpDownBW2.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    valcd = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    x = Math.Pow(10,(vary / -40)) * valcd;
@@ -526,7 +526,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ4UpDownGain1.Value);
 	    bw    = (double)(EQ4UpDownBW1.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    gaixu = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
@@ -557,7 +557,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ4UpDownGain2.Value);
 	    bw    = (double)(EQ4UpDownBW2.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    valcd = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    x = Math.Pow(10,(vary / -40)) * valcd;
@@ -615,7 +615,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ5UpDownGain1.Value);
 	    bw    = (double)(EQ5UpDownBW1.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    gaixu = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    salrx = Math.Pow(10,(vary / -40)) * gaixu;
@@ -646,7 +646,7 @@ double              VOLUMEN2X;
 	    vary  = (double)(EQ5UpDownGain2.Value);
 	    bw    = (double)(EQ5UpDownBW2.Value);
 
-	    alfa= (uint)(*(int*)((byte*)Module1.GetProcessorInterface() + 32 + 8240 + 8) );
+	    alfa= Module1.GetProcessorInterface()->waveIo.sampleRate;
 	    gaixt = Math.Pow( Math.Pow(2, bw), 0.5 );
 	    valcd = (gaixt / (Math.Pow(2, bw) - 1)); /* calcular quality health */
 	    x = Math.Pow(10,(vary / -40)) * valcd;
