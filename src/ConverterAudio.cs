@@ -2,12 +2,12 @@ internal class ConverterAudio
 {
     public uint index;
     public string Name;
-    public int format;
+    public int sampleRate;
     public ConverterAudio(uint i, string n, int f)
     {
         this.index = i;
         this.Name = n;
-        this.format = f;
+        this.sampleRate = f;
     }
     public ConverterAudio()
     {

@@ -21,12 +21,12 @@ namespace ProcessorInterfaceApp
 			  double EQfreq2 = (double)EQ6UpDownFreq1.Value*2.0*Math.PI; 
 			  double EQGaindB2 = (double)EQ6UpDownGain1.Value;
 			  double EQNoctave2 = (double)EQ6UpDownBW1.Value;
-              uint sampleRate2 = (uint)(Module1.GetProcessorInterface()->ix.format);
+              uint sampleRate = Module1.GetProcessorInterface()->waveIo.sampleRate;
               double Q2 = Math.Pow(Math.Pow(2,EQNoctave2),0.5 ) / (Math.Pow(2,EQNoctave2)-1);
               double alpha2 = Math.Pow(10, EQGaindB2 / -40) * Q2;
               double beta2 = Math.Pow(10, EQGaindB2 / 40) * Q2;
-              if (EQ6UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->ix.filter[3]); else
-              Module1.SetPeakingEq(&Module1.GetProcessorInterface()->ix.filter[3], sampleRate2, EQfreq2, alpha2, beta2);
+              if (EQ6UpDownFreq1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->waveIo.filter[3]); else
+              Module1.SetPeakingEq(&Module1.GetProcessorInterface()->waveIo.filter[3], sampleRate, EQfreq2, alpha2, beta2);
 
               if ((Stereo_Mono.Text == "Stereo"))
 			{
@@ -67,12 +67,12 @@ namespace ProcessorInterfaceApp
 			  double EQfreq2 = (double)EQ6UpDownFreq2.Value*2.0*Math.PI; 
 			  double EQGaindB2 = (double)EQ6UpDownGain2.Value;
 			  double EQNoctave2 = (double)EQ6UpDownBW2.Value;
-              uint sampleRate2 =(uint)(Module1.GetProcessorInterface()->ix.format); ;
+              uint sampleRate = Module1.GetProcessorInterface()->waveIo.sampleRate;
               double Q2 = Math.Pow(Math.Pow(2, EQNoctave2), 0.5) / (Math.Pow(2, EQNoctave2) - 1);
               double alpha2 = Math.Pow(10, EQGaindB2 / -40) * Q2; 
               double beta2 = Math.Pow(10, EQGaindB2 / 40) * Q2;
-              if (EQ6UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->ix.filter[4]); else
-              Module1.SetPeakingEq(&Module1.GetProcessorInterface()->ix.filter[4], sampleRate2, EQfreq2, alpha2, beta2);
+              if (EQ6UpDownFreq2.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->waveIo.filter[4]); else
+              Module1.SetPeakingEq(&Module1.GetProcessorInterface()->waveIo.filter[4], sampleRate, EQfreq2, alpha2, beta2);
 
           if ((Stereo_Mono.Text == "Stereo"))
 			{
@@ -113,14 +113,14 @@ namespace ProcessorInterfaceApp
             ConverterAudio inputPort1 = (ConverterAudio)in2[Module1.GetProcessorInterface()->inputPort];
 
             textBoxInAB.Text =  inputPort1.Name;
-            int fe1 = inputPort1.format;
+            int fe1 = inputPort1.sampleRate;
             textBoxFeInAB.Text = fe1 + "Hz";
 
             ArrayList out12 = (ArrayList)GCHandle.FromIntPtr(new IntPtr(Module1.GetProcessorInterface()->outputList)).Target;
             ConverterAudio outputPort1 = (ConverterAudio)out12[Module1.GetProcessorInterface()->outputPort];
 
             textBoxOut12.Text =  outputPort1.Name;
-            int fe = outputPort1.format;
+            int fe = outputPort1.sampleRate;
             textBoxFeOut12.Text = fe + "Hz";
 		
 			//initialisation vumeter
@@ -187,7 +187,7 @@ namespace ProcessorInterfaceApp
 
                 Module1.ShowForm2(Module1.GetProcessorInterface());
 
-                if (Module1.GetProcessorInterface()->ix.polarity[0] != 0)
+                if (Module1.GetProcessorInterface()->waveIo.copyOut1ToOut2 != 0)
                 {
 
                    LP2UpDown1.Value = LP1UpDown1.Value;

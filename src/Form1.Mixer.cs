@@ -21,11 +21,11 @@ namespace ProcessorInterfaceApp
             Module1.GetProcessorInterface()->choiceOuput1 = 0;   //Sortie 1 = entree A par defaut
             Module1.GetProcessorInterface()->choiceOuput2 = 1;   //Sortie 2 = entree B par defaut
 
-            Module1.GetProcessorInterface()->inAReverse = 1;    //Pola 1 en inverse par defaut
-            Module1.GetProcessorInterface()->inBReverse = 1;    //Pola 2 en inverse par defaut
+            Module1.GetProcessorInterface()->out1NormalPolarity = 1;    //Pola 1 en inverse par defaut
+            Module1.GetProcessorInterface()->out2NormalPolarity = 1;    //Pola 2 en inverse par defaut
 
-            Module1.GetProcessorInterface()->isInBMute = 1;     //Entree B muette
-            Module1.GetProcessorInterface()->isOutMute = 1;   //Sortie muette
+            Module1.GetProcessorInterface()->out1On = 1;     //Entree B muette
+            Module1.GetProcessorInterface()->out2On = 1;   //Sortie muette
 
 
         }
@@ -41,27 +41,27 @@ namespace ProcessorInterfaceApp
         //                                                          Mute:
         private unsafe void mute_Click(object sender, EventArgs e)  //Sur le bouton mute on modifie l'etat des Trackbars, des boutons de mute associes et la visu des vumetres
         {
-            if (Module1.GetProcessorInterface()->isInAMute != 0)
+            if (Module1.GetProcessorInterface()->mainMute != 0)
             {
                 mute.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isInAMute = 0;
+                Module1.GetProcessorInterface()->mainMute = 0;
                 mute1.Text = "On";
                 mute1.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isInBMute = 1;
+                Module1.GetProcessorInterface()->out1On = 1;
                 mute2.Text = "On";
                 mute2.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isOutMute = 1;
+                Module1.GetProcessorInterface()->out2On = 1;
             }
             else
             {
                 mute.BackColor = Color.Red;
-                Module1.GetProcessorInterface()->isInAMute = 1;
+                Module1.GetProcessorInterface()->mainMute = 1;
                 mute1.Text = "Off";
                 mute1.BackColor = Color.Red;
-                Module1.GetProcessorInterface()->isInBMute = 0;
+                Module1.GetProcessorInterface()->out1On = 0;
                 mute2.Text = "Off";
                 mute2.BackColor = Color.Red;
-                Module1.GetProcessorInterface()->isOutMute = 0;
+                Module1.GetProcessorInterface()->out2On = 0;
             }
 
         }
@@ -249,21 +249,21 @@ namespace ProcessorInterfaceApp
             {
                 if (pola1.Text == "Inv.")
                 {
-                    Module1.GetProcessorInterface()->inAReverse = 0;
+                    Module1.GetProcessorInterface()->out1NormalPolarity = 0;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola2.Text = "Inv.";
-                        Module1.GetProcessorInterface()->inBReverse = 0;
+                        Module1.GetProcessorInterface()->out2NormalPolarity = 0;
                     }
                 }
 
                 else
                 {
-                    Module1.GetProcessorInterface()->inAReverse = 1;
+                    Module1.GetProcessorInterface()->out1NormalPolarity = 1;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola2.Text = "Norm.";
-                        Module1.GetProcessorInterface()->inBReverse = 1;
+                        Module1.GetProcessorInterface()->out2NormalPolarity = 1;
                     }
                 }
             }
@@ -271,20 +271,20 @@ namespace ProcessorInterfaceApp
             {
                 if (pola2.Text == "Inv.")
                 {
-                    Module1.GetProcessorInterface()->inBReverse = 0;
+                    Module1.GetProcessorInterface()->out2NormalPolarity = 0;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola1.Text = "Inv.";
-                        Module1.GetProcessorInterface()->inAReverse = 0;
+                        Module1.GetProcessorInterface()->out1NormalPolarity = 0;
                     }
                 }
                 else
                 {
-                    Module1.GetProcessorInterface()->inBReverse = 1;
+                    Module1.GetProcessorInterface()->out2NormalPolarity = 1;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola1.Text = "Norm.";
-                        Module1.GetProcessorInterface()->inAReverse = 1;
+                        Module1.GetProcessorInterface()->out1NormalPolarity = 1;
                     }
                 }
             }
@@ -296,48 +296,48 @@ namespace ProcessorInterfaceApp
 
             if (object.ReferenceEquals(sender, pola1))	//Si on appuie sur le bouton presentant les entrees
             {
-                if (Module1.GetProcessorInterface()->inAReverse != 0)
+                if (Module1.GetProcessorInterface()->out1NormalPolarity != 0)
                 {
                     pola1.Text = "Inv.";		//Le bouton devient "Inv" car le signal est en phase normale
-                    Module1.GetProcessorInterface()->inAReverse = 0;	//On passe le signal en inverse de phase
+                    Module1.GetProcessorInterface()->out1NormalPolarity = 0;	//On passe le signal en inverse de phase
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola2.Text = "Inv.";		//Si on est en stereo alors les deux entrees sont modifiees idem que precedemment 
-                        Module1.GetProcessorInterface()->inBReverse = 0;
+                        Module1.GetProcessorInterface()->out2NormalPolarity = 0;
                     }
                 }
 
                 else
                 {
                     pola1.Text = "Norm.";
-                    Module1.GetProcessorInterface()->inAReverse = 1;
+                    Module1.GetProcessorInterface()->out1NormalPolarity = 1;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola2.Text = "Norm.";
-                        Module1.GetProcessorInterface()->inBReverse = 1;
+                        Module1.GetProcessorInterface()->out2NormalPolarity = 1;
                     }
                 }
             }
             if (object.ReferenceEquals(sender, pola2))	//idem pour les sorties
             {
-                if (Module1.GetProcessorInterface()->inBReverse != 0)
+                if (Module1.GetProcessorInterface()->out2NormalPolarity != 0)
                 {
                     pola2.Text = "Inv.";
-                    Module1.GetProcessorInterface()->inBReverse = 0;
+                    Module1.GetProcessorInterface()->out2NormalPolarity = 0;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola1.Text = "Inv.";
-                        Module1.GetProcessorInterface()->inAReverse = 0;
+                        Module1.GetProcessorInterface()->out1NormalPolarity = 0;
                     }
                 }
                 else
                 {
                     pola2.Text = "Norm.";
-                    Module1.GetProcessorInterface()->inBReverse = 1;
+                    Module1.GetProcessorInterface()->out2NormalPolarity = 1;
                     if (this.Stereo_Mono.Text == "Stereo")
                     {
                         pola1.Text = "Norm.";
-                        Module1.GetProcessorInterface()->inAReverse = 1;
+                        Module1.GetProcessorInterface()->out1NormalPolarity = 1;
                     }
                 }
             }
@@ -350,42 +350,42 @@ namespace ProcessorInterfaceApp
             if (mute1.Text == "Off")
             {
                 mute1.BackColor = Color.Red;
-                Module1.GetProcessorInterface()->isInBMute = 0;
-                if (Module1.GetProcessorInterface()->isOutMute == 0)
+                Module1.GetProcessorInterface()->out1On = 0;
+                if (Module1.GetProcessorInterface()->out2On == 0)
                 {
                     this.mute.BackColor = Color.Red;
-                    Module1.GetProcessorInterface()->isInAMute = 1;
+                    Module1.GetProcessorInterface()->mainMute = 1;
                 }
             }
             else
             {
                 mute1.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isInBMute = 1;
+                Module1.GetProcessorInterface()->out1On = 1;
                 this.mute.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isInAMute = 0;
+                Module1.GetProcessorInterface()->mainMute = 0;
             }
 
         }
         private unsafe void mute1_Click(object sender, EventArgs e)		//idem pour le bouton mute1
         {
-            if (Module1.GetProcessorInterface()->isInBMute != 0)
+            if (Module1.GetProcessorInterface()->out1On != 0)
             {
                 mute1.Text = "Off";
                 mute1.BackColor = Color.Red;
-                Module1.GetProcessorInterface()->isInBMute = 0;
-                if (Module1.GetProcessorInterface()->isOutMute == 0)
+                Module1.GetProcessorInterface()->out1On = 0;
+                if (Module1.GetProcessorInterface()->out2On == 0)
                 {
                     this.mute.BackColor = Color.Red;
-                    Module1.GetProcessorInterface()->isInAMute = 1;
+                    Module1.GetProcessorInterface()->mainMute = 1;
                 }
             }
             else
             {
                 mute1.Text = "On";
                 mute1.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isInBMute = 1;
+                Module1.GetProcessorInterface()->out1On = 1;
                 this.mute.BackColor = Color.Silver;
-                Module1.GetProcessorInterface()->isInAMute = 0;
+                Module1.GetProcessorInterface()->mainMute = 0;
             }
         }
     }

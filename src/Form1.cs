@@ -15,51 +15,42 @@ namespace ProcessorInterfaceApp
             if (mute2.Text == "Off")
             {
                 mute2.BackColor = Color.Red;
-                Module1.GetProcessorInterface();
-                Module1.GetProcessorInterface()->isOutMute = 0;
-                Module1.GetProcessorInterface();                
-                if (Module1.GetProcessorInterface()->isInBMute == 0)
+                Module1.GetProcessorInterface()->out2On = 0;
+                if (Module1.GetProcessorInterface()->out1On == 0)
                 {
                     mute.BackColor = Color.Red;
-                    Module1.GetProcessorInterface()->isInAMute = 1;
+                    Module1.GetProcessorInterface()->mainMute = 1;
                 }
             }
             else
             {
                 mute2.BackColor    = Color.Silver;
-                Module1.GetProcessorInterface();
-                Module1.GetProcessorInterface()->isOutMute = 1;
+                Module1.GetProcessorInterface()->out2On = 1;
                 mute.BackColor         = Color.Silver;
-                Module1.GetProcessorInterface();
-                Module1.GetProcessorInterface()->isInAMute = 0;
+                Module1.GetProcessorInterface()->mainMute = 0;
             }
         }
 
         private unsafe void mute2_Click(Object sender, EventArgs e)
         {
-            Module1.GetProcessorInterface();
-            if (Module1.GetProcessorInterface()->isOutMute != 0)
+            if (Module1.GetProcessorInterface()->out2On != 0)
             {
                 mute2.Text = "Off";
                 mute2.BackColor = Color.Red;
-                Module1.GetProcessorInterface();
-                Module1.GetProcessorInterface()->isOutMute = 0;
-                Module1.GetProcessorInterface();
-                if (Module1.GetProcessorInterface()->isInBMute == 0)
+                Module1.GetProcessorInterface()->out2On = 0;
+                if (Module1.GetProcessorInterface()->out1On == 0)
                 {
                     mute.BackColor = Color.Red;
-                    Module1.GetProcessorInterface()->isInAMute = 1;
+                    Module1.GetProcessorInterface()->mainMute = 1;
                 }
             }
             else
             {
                 mute2.Text = "On";
                 mute2.BackColor = Color.Silver;
-                Module1.GetProcessorInterface();
-                Module1.GetProcessorInterface()->isOutMute = 1;
+                Module1.GetProcessorInterface()->out2On = 1;
                 mute.BackColor = Color.Silver;
-                Module1.GetProcessorInterface();
-                Module1.GetProcessorInterface()->isInAMute = 0;
+                Module1.GetProcessorInterface()->mainMute = 0;
             }
         }
 
@@ -72,8 +63,7 @@ namespace ProcessorInterfaceApp
             if (sender.Equals(delayUpDown1))
             {
                 a = Decimal.ToDouble(delayUpDown1.Value);
-                Module1.GetProcessorInterface();
-                a = (double)Module1.GetProcessorInterface()->sr * a / 1000;
+                a = Module1.GetProcessorInterface()->sr * a / 1000;
                 Module1.GetProcessorInterface()->delay = (int)a;
                 if (Stereo_Mono.Text == "Stereo")
                 {
@@ -83,7 +73,7 @@ namespace ProcessorInterfaceApp
             else if (sender.Equals(delayUpDown2))
             {
                 a = Decimal.ToDouble(delayUpDown2.Value);
-                a = (double)Module1.GetProcessorInterface()->sr * a / 1000; Module1.GetProcessorInterface()->delay2 = (int)a;
+                a = Module1.GetProcessorInterface()->sr * a / 1000; Module1.GetProcessorInterface()->delay2 = (int)a;
                 if (Stereo_Mono.Text == "Stereo")
                 {
                     delayUpDown1.Value = delayUpDown2.Value;
@@ -488,15 +478,15 @@ namespace ProcessorInterfaceApp
 
             unsafe
             {
-                a = (double)Module1.GetProcessorInterface()->sr;
+                a = Module1.GetProcessorInterface()->sr;
                 if (dspNum == 1)
                 {
                     b = (double)LP1UpDown1.Value * (2 * Math.PI);
                     j = (int)(a * 0.5);
-                    if (LP1UpDown1.Value == (decimal)j) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter1_12);
-                    else if ("1st Order" == LP1Choice.Text) Module1.SetFirstOrderLowPass(&Module1.GetProcessorInterface()->Filter1_12, (double)Module1.GetProcessorInterface()->sr, b);
-                    else if ("12dB But" == LP1Choice.Text) Module1.SetSecondOrderLowPass(&Module1.GetProcessorInterface()->Filter1_12, (double)Module1.GetProcessorInterface()->sr, b);
-                    else if ("24dB LR" == LP1Choice.Text) Module1.SetLinkwitzLowPass(&Module1.GetProcessorInterface()->Filter1_12, (double)Module1.GetProcessorInterface()->sr, b);
+                    if (LP1UpDown1.Value == (decimal)j) Module1.ResetFilterState(&Module1.GetProcessorInterface()->lowPass1);
+                    else if ("1st Order" == LP1Choice.Text) Module1.SetFirstOrderLowPass(&Module1.GetProcessorInterface()->lowPass1, Module1.GetProcessorInterface()->sr, b);
+                    else if ("12dB But" == LP1Choice.Text) Module1.SetSecondOrderLowPass(&Module1.GetProcessorInterface()->lowPass1, Module1.GetProcessorInterface()->sr, b);
+                    else if ("24dB LR" == LP1Choice.Text) Module1.SetLinkwitzLowPass(&Module1.GetProcessorInterface()->lowPass1, Module1.GetProcessorInterface()->sr, b);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         LP2UpDown1.Value = LP1UpDown1.Value;
@@ -507,10 +497,10 @@ namespace ProcessorInterfaceApp
                 {
                     b = (double)LP2UpDown1.Value * (2 * Math.PI);
                     j = (int)(a * 0.5);
-                    if (LP2UpDown1.Value == (decimal)j) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter2_12);
-                    else if ("1st Order" == LP2Choice.Text) Module1.SetFirstOrderLowPass(&Module1.GetProcessorInterface()->Filter2_12, (double)Module1.GetProcessorInterface()->sr, b);
-                    else if ("12dB But" == LP2Choice.Text) Module1.SetSecondOrderLowPass(&Module1.GetProcessorInterface()->Filter2_12, (double)Module1.GetProcessorInterface()->sr, b);
-                    else if ("24dB LR" == LP2Choice.Text) Module1.SetLinkwitzLowPass(&Module1.GetProcessorInterface()->Filter2_12, (double)Module1.GetProcessorInterface()->sr, b);
+                    if (LP2UpDown1.Value == (decimal)j) Module1.ResetFilterState(&Module1.GetProcessorInterface()->lowPass2);
+                    else if ("1st Order" == LP2Choice.Text) Module1.SetFirstOrderLowPass(&Module1.GetProcessorInterface()->lowPass2, Module1.GetProcessorInterface()->sr, b);
+                    else if ("12dB But" == LP2Choice.Text) Module1.SetSecondOrderLowPass(&Module1.GetProcessorInterface()->lowPass2, Module1.GetProcessorInterface()->sr, b);
+                    else if ("24dB LR" == LP2Choice.Text) Module1.SetLinkwitzLowPass(&Module1.GetProcessorInterface()->lowPass2, Module1.GetProcessorInterface()->sr, b);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         LP1UpDown1.Value = LP2UpDown1.Value;
@@ -620,15 +610,15 @@ namespace ProcessorInterfaceApp
 
             unsafe
             {
-                a = (double)Module1.GetProcessorInterface()->sr;
+                a = Module1.GetProcessorInterface()->sr;
                 var sr = (int)a;
                 if (dspNum == 1)
                 {
                     hpfc = (double)HP1UpDown1.Value * (2 * Math.PI);
-                    if (HP1UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter1_13);
-                    else if ("1st Order" == HP1Choice.Text) Module1.SetFirstOrderHighPass(&Module1.GetProcessorInterface()->Filter1_13, sr, hpfc);
-                    else if ("12dB But" == HP1Choice.Text) Module1.SetSecondOrderHighPass(&Module1.GetProcessorInterface()->Filter1_13, sr, hpfc);
-                    else if ("24dB LR" == HP1Choice.Text) Module1.SetLinkwitzHighPass(&Module1.GetProcessorInterface()->Filter1_13, sr, hpfc);
+                    if (HP1UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->highPass1);
+                    else if ("1st Order" == HP1Choice.Text) Module1.SetFirstOrderHighPass(&Module1.GetProcessorInterface()->highPass1, sr, hpfc);
+                    else if ("12dB But" == HP1Choice.Text) Module1.SetSecondOrderHighPass(&Module1.GetProcessorInterface()->highPass1, sr, hpfc);
+                    else if ("24dB LR" == HP1Choice.Text) Module1.SetLinkwitzHighPass(&Module1.GetProcessorInterface()->highPass1, sr, hpfc);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         HP2UpDown1.Value = HP1UpDown1.Value;
@@ -638,10 +628,10 @@ namespace ProcessorInterfaceApp
                 else if (dspNum == 2)
                 {
                     hpfc = (double)HP2UpDown1.Value * (2 * Math.PI);
-                    if (HP2UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->Filter2_13);
-                    else if ("1st Order" == HP2Choice.Text) Module1.SetFirstOrderHighPass(&Module1.GetProcessorInterface()->Filter2_13, sr, hpfc);
-                    else if ("12dB But" == HP2Choice.Text) Module1.SetSecondOrderHighPass(&Module1.GetProcessorInterface()->Filter2_13, sr, hpfc);
-                    else if ("24dB LR" == HP2Choice.Text) Module1.SetLinkwitzHighPass(&Module1.GetProcessorInterface()->Filter2_13, sr, hpfc);
+                    if (HP2UpDown1.Value == (decimal)0.0) Module1.ResetFilterState(&Module1.GetProcessorInterface()->highPass2);
+                    else if ("1st Order" == HP2Choice.Text) Module1.SetFirstOrderHighPass(&Module1.GetProcessorInterface()->highPass2, sr, hpfc);
+                    else if ("12dB But" == HP2Choice.Text) Module1.SetSecondOrderHighPass(&Module1.GetProcessorInterface()->highPass2, sr, hpfc);
+                    else if ("24dB LR" == HP2Choice.Text) Module1.SetLinkwitzHighPass(&Module1.GetProcessorInterface()->highPass2, sr, hpfc);
                     if (Stereo_Mono.Text == "Stereo")
                     {
                         HP1UpDown1.Value = HP2UpDown1.Value;

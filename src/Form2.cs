@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ProcessorInterfaceApp
 {
 	/// <summary>
-	/// Stereo link: asks which output's settings the link keeps (answer in ix.polarity[0]).
+	/// Stereo link: asks which output's settings the link keeps (answer in waveIo.copyOut1ToOut2).
 	/// </summary>
 	public unsafe class Form2 : System.Windows.Forms.Form
 	{
@@ -41,7 +41,7 @@ namespace ProcessorInterfaceApp
 
 		private void Link_Click(object sender, EventArgs e)
 		{
-			Module1.GetProcessorInterface()->ix.polarity[0] = (byte) (sender == buttonOut1 ? 1 : 0);
+			Module1.GetProcessorInterface()->waveIo.copyOut1ToOut2 = (byte) (sender == buttonOut1 ? 1 : 0);
 			Close();
 		}
 	}

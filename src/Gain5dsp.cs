@@ -12,24 +12,24 @@ namespace ProcessorInterfaceApp
 
         public void Process(ProcessorInterface* p, short* input, short* output, uint frames)
         {
-            Wave_io* pwi = &p->ix;
+            Wave_io* pwi = &p->waveIo;
             for (uint n = 0; n < frames; n++)
             {
                 double a = input[2 * n] * p->inALevel;
                 double b = input[2 * n + 1] * p->inBLevel;
                 double out1 = Route(p->choiceOuput1, a, b);
                 double out2 = Route(p->choiceOuput2, a, b);
-                if (p->inAReverse == 0) out1 = -out1;
-                if (p->inBReverse == 0) out2 = -out2;
+                if (p->out1NormalPolarity == 0) out1 = -out1;
+                if (p->out2NormalPolarity == 0) out2 = -out2;
                 delayPosition = (delayPosition + 1) & (DelayLength - 1);
                 out1 = Delay(delayLine1, out1, p->delay);
                 out2 = Delay(delayLine2, out2, p->delay2);
-                out1 = Filters(&p->Filter1_12, out1);
-                out2 = Filters(&p->Filter2_12, out2);
+                out1 = Filters(&p->lowPass1, out1);
+                out2 = Filters(&p->lowPass2, out2);
                 out1 = Module1.CompressChannelOne(pwi, Clip(out1)) * p->out1Level;
                 out2 = Module1.CompressChannelTwo(pwi, Clip(out2)) * p->out2Level;
-                if (p->isInAMute != 0 || p->isInBMute == 0) out1 = 0;
-                if (p->isInAMute != 0 || p->isOutMute == 0) out2 = 0;
+                if (p->mainMute != 0 || p->out1On == 0) out1 = 0;
+                if (p->mainMute != 0 || p->out2On == 0) out2 = 0;
                 output[2 * n] = Clip(out1);
                 output[2 * n + 1] = Clip(out2);
                 Module1.UpdateVuMeters(pwi, Clip(a), Clip(b), output[2 * n], output[2 * n + 1]);
@@ -47,7 +47,7 @@ namespace ProcessorInterfaceApp
             return line[(delayPosition - samples) & (DelayLength - 1)];
         }
 
-        // lowPass is Filter1_12 or Filter2_12: every other filter of that output lies at a multiple of 288 bytes from it.
+        // lowPass is lowPass1 or lowPass2: every other filter of that output lies at a multiple of 288 bytes from it.
         private static double Filters(Filter* lowPass, double x)
         {
             x = Step(lowPass + 2, x);      // high-pass

@@ -30,7 +30,7 @@ internal static unsafe class Bench
         shown?.Close();
         p = Start();
         Assert.True(Module1.StartAudio(p));
-        Module1.ShutdownWaveDevices(&p->ix);
+        Module1.ShutdownWaveDevices(&p->waveIo);
         shown = new Form1();
         Module1.SetMainFormHandle((MainFormHandle*)((byte*)p + 11304), shown);
         shown.Show();

@@ -6,7 +6,7 @@ public unsafe class CompressorTests
     // Threshold 8000 (stored halved: 4000), ratio 5, attack 4 samples, release 8 samples, on channel One or Two.
     private static Func<short, short> Compressor(bool two)
     {
-        Wave_io* pwi = &Bench.Start()->ix;
+        Wave_io* pwi = &Bench.Start()->waveIo;
         if (two)
         {
             Module1.SetThresholdB(pwi, 8000);

@@ -171,7 +171,7 @@ public unsafe class ProcessingTests
         p->out2Level = 0.5f;
         Assert.True(Module1.StartAudio(p));
         Thread.Sleep(700);
-        Module1.ShutdownWaveDevices(&p->ix);
+        Module1.ShutdownWaveDevices(&p->waveIo);
         byte[] wav = File.ReadAllBytes(output);
         Assert.Equal(wav.Length - 8, BitConverter.ToInt32(wav, 4));
         Assert.Equal(wav.Length - 44, BitConverter.ToInt32(wav, 40));

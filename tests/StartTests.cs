@@ -22,7 +22,7 @@ public unsafe class StartTests
         ProcessorInterface* p = Bench.Start("/nonexistent/input.wav");
         Assert.False(Module1.StartAudio(p));
         Assert.True(Module1.StartAudio(Bench.Start()));
-        Module1.ShutdownWaveDevices(&Module1.processorInterface->ix);
+        Module1.ShutdownWaveDevices(&Module1.processorInterface->waveIo);
     }
 
     [Fact]

@@ -28,18 +28,18 @@ internal static unsafe partial class Module1
         AllocateForm3Handle((Form3Handle*)((byte*)p + 11312));
         AllocateForm4Handle((Form4Handle*)((byte*)p + 11316));
         AllocateForm5Handle((Form5Handle*)((byte*)p + 11320));
-        for (Filter* f = &p->Filter1_12; f < (Filter*)((byte*)p + 11304); f++)
+        for (Filter* f = &p->lowPass1; f < (Filter*)((byte*)p + 11304); f++)
         {
             ResetFilterState(f);
         }
-        p->ix.filter = (Filter*)((byte*)p + 10584);
+        p->waveIo.filter = (Filter*)((byte*)p + 10584);
         p->inALevel = p->inBLevel = p->out1Level = p->out2Level = 1f;
         p->choiceOuput1 = 0;
         p->choiceOuput2 = 1;
-        p->inAReverse = p->inBReverse = 1;
-        p->isInBMute = p->isOutMute = 1;
+        p->out1NormalPolarity = p->out2NormalPolarity = 1;
+        p->out1On = p->out2On = 1;
         // Compressors as Form5's controls start: +18 dB, ratio 1.0, attack 0.5 ms, release 0.01 s.
-        Wave_io* pwi = &p->ix;
+        Wave_io* pwi = &p->waveIo;
         ushort threshold = (ushort)(Math.Pow(10.0, 18.0 / 20.0) * 8250);
         SetThresholdA(pwi, threshold);
         SetThresholdB(pwi, threshold);
@@ -54,7 +54,7 @@ internal static unsafe partial class Module1
 
     public static bool StartAudio(ProcessorInterface* p)
     {
-        Wave_io* pwi = &p->ix;
+        Wave_io* pwi = &p->waveIo;
         ArrayList inputs = new ArrayList();
         tagWAVEINCAPSW inCaps;
         for (uint i = 0; i < waveInGetNumDevs(); i++)
@@ -96,7 +96,7 @@ internal static unsafe partial class Module1
             waveInClose(*hwi);
             return false;
         }
-        pwi->format = SampleRate;
+        pwi->sampleRate = SampleRate;
 
         wavehdr_tag* inHeaders = (wavehdr_tag*)((byte*)pwi + 8);
         wavehdr_tag* outHeaders = (wavehdr_tag*)((byte*)pwi + 4104);
@@ -120,7 +120,7 @@ internal static unsafe partial class Module1
     // Takes each captured buffer in turn, processes it into the output header of the same index and plays it.
     private static void RunProcessing(ProcessorInterface* p)
     {
-        Wave_io* pwi = &p->ix;
+        Wave_io* pwi = &p->waveIo;
         ProcessorInterfaceApp.Gain5dsp dsp = new ProcessorInterfaceApp.Gain5dsp();
         while (Volatile.Read(ref *((sbyte*)pwi + 8382)) == 0)
         {

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// Native block of the processor: named fields at the offsets that the raw code uses (shared/LAYOUT.md).
+// Native block of the processor: named fields at the offsets that the raw code uses.
 [StructLayout(LayoutKind.Explicit, Size = 11328)]
 internal unsafe struct ProcessorInterface
 {
@@ -10,12 +10,12 @@ internal unsafe struct ProcessorInterface
     [FieldOffset(12)] public int outputPort;
     [FieldOffset(16)] public int choiceOuput1;
     [FieldOffset(20)] public int choiceOuput2;
-    [FieldOffset(24)] public byte inAReverse;
-    [FieldOffset(25)] public byte inBReverse;
-    [FieldOffset(26)] public byte isInAMute;
-    [FieldOffset(27)] public byte isInBMute;
-    [FieldOffset(28)] public byte isOutMute;
-    [FieldOffset(32)] public Wave_io ix;
+    [FieldOffset(24)] public byte out1NormalPolarity;
+    [FieldOffset(25)] public byte out2NormalPolarity;
+    [FieldOffset(26)] public byte mainMute;
+    [FieldOffset(27)] public byte out1On;
+    [FieldOffset(28)] public byte out2On;
+    [FieldOffset(32)] public Wave_io waveIo;
     [FieldOffset(8268)] public int delay;
     [FieldOffset(8272)] public int delay2;
     [FieldOffset(8280)] public uint sr;
@@ -27,10 +27,10 @@ internal unsafe struct ProcessorInterface
     [FieldOffset(8310)] public ushort medianPowerInB;
     [FieldOffset(8312)] public ushort medianPowerOut1;
     [FieldOffset(8314)] public ushort medianPowerOut2;
-    [FieldOffset(8424)] public Filter Filter1_12;
-    [FieldOffset(8568)] public Filter Filter2_12;
-    [FieldOffset(8712)] public Filter Filter1_13;
-    [FieldOffset(8856)] public Filter Filter2_13;
+    [FieldOffset(8424)] public Filter lowPass1;
+    [FieldOffset(8568)] public Filter lowPass2;
+    [FieldOffset(8712)] public Filter highPass1;
+    [FieldOffset(8856)] public Filter highPass2;
     [FieldOffset(11312)] public int aboutForm;
 }
 
@@ -38,8 +38,8 @@ internal unsafe struct ProcessorInterface
 internal unsafe struct Wave_io
 {
     [FieldOffset(0)] public Filter* filter;
-    [FieldOffset(8248)] public uint format;
-    [FieldOffset(8364)] public fixed byte polarity[2];
+    [FieldOffset(8248)] public uint sampleRate;
+    [FieldOffset(8364)] public byte copyOut1ToOut2;
 }
 
 // y = b0*x + b1*x1 + .. + b4*x4 + a1*y1 + .. + a4*y4; a0 is kept by the setters only.
