@@ -289,7 +289,7 @@ namespace ProcessorInterfaceApp {
             this.tabPage1.Size = new Size(792, 525);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "Gain";
-            this.tabPage1.Click += new EventHandler(this.tabPage1_Click);
+            this.tabPage1.Click += new EventHandler(this.Level_Changed);
             // 
             // Stereo_Mono
             // 
@@ -422,7 +422,7 @@ namespace ProcessorInterfaceApp {
             this.out2Level.TabIndex = 2;
             this.out2Level.TickStyle = TickStyle.Both;
             this.out2Level.Value = 100;
-            this.out2Level.ValueChanged += new EventHandler(this.tabPage1_Click);
+            this.out2Level.ValueChanged += new EventHandler(this.Level_Changed);
             // 
             // level2
             // 
@@ -447,7 +447,7 @@ namespace ProcessorInterfaceApp {
             this.out1Level.TabIndex = 1;
             this.out1Level.TickStyle = TickStyle.Both;
             this.out1Level.Value = 100;
-            this.out1Level.ValueChanged += new EventHandler(this.tabPage1_Click);
+            this.out1Level.ValueChanged += new EventHandler(this.Level_Changed);
             // 
             // level1
             // 
@@ -631,7 +631,7 @@ namespace ProcessorInterfaceApp {
             this.inBLevel.TabIndex = 2;
             this.inBLevel.TickStyle = TickStyle.Both;
             this.inBLevel.Value = 100;
-            this.inBLevel.ValueChanged += new EventHandler(this.tabPage1_Click);
+            this.inBLevel.ValueChanged += new EventHandler(this.Level_Changed);
             // 
             // LevelB
             // 
@@ -657,7 +657,7 @@ namespace ProcessorInterfaceApp {
             this.inALevel.TabIndex = 1;
             this.inALevel.TickStyle = TickStyle.Both;
             this.inALevel.Value = 100;
-            this.inALevel.ValueChanged += new EventHandler(this.tabPage1_Click);
+            this.inALevel.ValueChanged += new EventHandler(this.Level_Changed);
             // 
             // LevelA
             // 
@@ -688,7 +688,7 @@ namespace ProcessorInterfaceApp {
             this.tabPage2.Size = new Size(792, 525);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "Out1 ";
-            this.tabPage2.Paint += new PaintEventHandler(this.tabPage2_Click);
+            this.tabPage2.Paint += new PaintEventHandler(this.tabPage2_Paint);
             // 
             // EQ1
             // 
@@ -1293,7 +1293,7 @@ namespace ProcessorInterfaceApp {
             this.tabPage3.Size = new Size(792, 525);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "Out2";
-            this.tabPage3.Paint += new PaintEventHandler(this.tabPage3_Click);
+            this.tabPage3.Paint += new PaintEventHandler(this.tabPage3_Paint);
             // 
             // EQ2
             // 
@@ -2095,7 +2095,7 @@ namespace ProcessorInterfaceApp {
             // 
             this.timer40ms.Enabled = true;
             this.timer40ms.Interval = 40;
-            this.timer40ms.Tick += new EventHandler(this.timer1_Tick);
+            this.timer40ms.Tick += new EventHandler(this.timer40ms_Tick);
             // 
             // groupBoxPresetAll
             // 

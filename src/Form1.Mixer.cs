@@ -68,89 +68,89 @@ namespace ProcessorInterfaceApp
 
         //----------------------------------------------------------------------------------------------------------------------------
         //                                                          Trackbar
-        private unsafe void tabPage1_Click(object sender, EventArgs evBar)  //Sur modification de valleur d'un trackbar on lit son niveau et la modifie
+        private unsafe void Level_Changed(object sender, EventArgs evBar)  //Sur modification de valleur d'un trackbar on lit son niveau et la modifie
         {
-            float Vumetre_Stereo;
-            string VUMETRE_STEREO;
-            string VU_METRE_STEREO;
-            string VU_METRE_STEREOR;
+            float level;
+            string levelTextA;
+            string levelTextB;
+            string levelTextOut;
 
             var scrollBar = sender as TrackBar;
 
             if (scrollBar == inALevel)
             {
-                Vumetre_Stereo = (float)((float)(inALevel.Value) / (float)100);
-                Module1.GetProcessorInterface()->inALevel = Vumetre_Stereo;     //On applique le niveau au processeur
-                Vumetre_Stereo = (float)System.Math.Log10(Vumetre_Stereo) * 20;                 //On change le niveau en dB
-                if (Vumetre_Stereo > -10)			       //On met le niveau sur deux decimales
-                    VUMETRE_STEREO = string.Format("{0:F}", Vumetre_Stereo);
-                else VUMETRE_STEREO = string.Format("{0:#,##.#}", Vumetre_Stereo);
+                level = inALevel.Value / 100f;
+                Module1.GetProcessorInterface()->inALevel = level;     //On applique le niveau au processeur
+                level = (float)System.Math.Log10(level) * 20;                 //On change le niveau en dB
+                if (level > -10)			       //On met le niveau sur deux decimales
+                    levelTextA = string.Format("{0:F}", level);
+                else levelTextA = string.Format("{0:#,##.#}", level);
 
-                LevelA.Text = VUMETRE_STEREO + "dB";				//On ecrit le niveau en dB dans la textbox associee
+                LevelA.Text = levelTextA + "dB";				//On ecrit le niveau en dB dans la textbox associee
             }
 
 
             if (scrollBar == inBLevel)
             {
-                Vumetre_Stereo = (float)((float)(inBLevel.Value) / (float)100);
-                Module1.GetProcessorInterface()->inBLevel = Vumetre_Stereo;
-                Vumetre_Stereo = (float)System.Math.Log10(Vumetre_Stereo) * 20;					//idem on change pour l'entree B
-                if (Vumetre_Stereo > -10)
-                    VU_METRE_STEREO = string.Format("{0:F}", Vumetre_Stereo);
-                else VU_METRE_STEREO = string.Format("{0:#,##.#}", Vumetre_Stereo);
+                level = inBLevel.Value / 100f;
+                Module1.GetProcessorInterface()->inBLevel = level;
+                level = (float)System.Math.Log10(level) * 20;					//idem on change pour l'entree B
+                if (level > -10)
+                    levelTextB = string.Format("{0:F}", level);
+                else levelTextB = string.Format("{0:#,##.#}", level);
 
-                LevelB.Text = VU_METRE_STEREO + "dB";
+                LevelB.Text = levelTextB + "dB";
             }
 
             if (scrollBar == out1Level)
             {
-                Vumetre_Stereo = (float)((float)(out1Level.Value) / (float)100);           //idem pour la sortie 1
-                Module1.GetProcessorInterface()->out1Level = Vumetre_Stereo;
-                Vumetre_Stereo = (float)System.Math.Log10(Vumetre_Stereo) * 20;
-                if (Vumetre_Stereo > -10)
-                    VU_METRE_STEREOR = string.Format("{0:F}", Vumetre_Stereo);
-                else VU_METRE_STEREOR = string.Format("{0:#,##.#}", Vumetre_Stereo);
+                level = out1Level.Value / 100f;           //idem pour la sortie 1
+                Module1.GetProcessorInterface()->out1Level = level;
+                level = (float)System.Math.Log10(level) * 20;
+                if (level > -10)
+                    levelTextOut = string.Format("{0:F}", level);
+                else levelTextOut = string.Format("{0:#,##.#}", level);
 
-                level1.Text = VU_METRE_STEREOR + "dB";
+                level1.Text = levelTextOut + "dB";
             }
 
             if (scrollBar == out2Level)
             {
-                Vumetre_Stereo = (float)((float)(out2Level.Value) / (float)100);             //idem pour la sortie 2
-                Module1.GetProcessorInterface()->out2Level = Vumetre_Stereo;
-                Vumetre_Stereo = (float)System.Math.Log10(Vumetre_Stereo) * 20;
-                if (Vumetre_Stereo > -10)
-                    VU_METRE_STEREOR = string.Format("{0:F}", Vumetre_Stereo);
-                else VU_METRE_STEREOR = string.Format("{0:#,##.#}", Vumetre_Stereo);
+                level = out2Level.Value / 100f;             //idem pour la sortie 2
+                Module1.GetProcessorInterface()->out2Level = level;
+                level = (float)System.Math.Log10(level) * 20;
+                if (level > -10)
+                    levelTextOut = string.Format("{0:F}", level);
+                else levelTextOut = string.Format("{0:#,##.#}", level);
 
-                level2.Text = VU_METRE_STEREOR + "dB";
+                level2.Text = levelTextOut + "dB";
             }
 
         }
 
         private unsafe void choiceOuput1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((String)"In A" == choiceOuput1.Text)
+            if ("In A" == choiceOuput1.Text)
                 Module1.GetProcessorInterface()->choiceOuput1 = 0;//Si l'utilisateur choisi le sorti a la sortie 1 on set le memoire a 0
-            else if ((String)"In B" == choiceOuput1.Text)
+            else if ("In B" == choiceOuput1.Text)
                 Module1.GetProcessorInterface()->choiceOuput1 = 1;//Si l'utilisateur choisi le sorti b la sortie 1 on set le memoire a 1
-            else if ((String)"A+B" == choiceOuput1.Text)
+            else if ("A+B" == choiceOuput1.Text)
                 Module1.GetProcessorInterface()->choiceOuput1 = 2;//Si l'utilisateur choisi le sorti a+b a la sortie 1 on set le memoire a 2
         }
 
         private unsafe void choiceOuput2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((String)"In A" == choiceOuput2.Text)
+            if ("In A" == choiceOuput2.Text)
                 Module1.GetProcessorInterface()->choiceOuput2 = 0;//Si l'utilisateur choisi le sorti a a la sortie 2 on set le memoire a 0
-            else if ((String)"In B" == choiceOuput2.Text)
+            else if ("In B" == choiceOuput2.Text)
                 Module1.GetProcessorInterface()->choiceOuput2 = 1;//Si l'utilisateur choisi le sorti b a la sortie 2 on set le memoire a 1
-            else if ((String)"A+B" == choiceOuput2.Text)
+            else if ("A+B" == choiceOuput2.Text)
                 Module1.GetProcessorInterface()->choiceOuput2 = 2;//Si l'utilisateur choisi le sorti a+b a la sortie 2 on set le memoire a 2
         }
 
         //-----------------------------------------------------------------------------------------
         //                                      Affichage des Vu metres
-        private unsafe void timer1_Tick(object sender, EventArgs e) //Timer pour les vu mètres
+        private unsafe void timer40ms_Tick(object sender, EventArgs e) //Timer pour les vu mètres
         {
             int j;
             int i;
@@ -242,10 +242,10 @@ namespace ProcessorInterfaceApp
         }
         //-----------------------------------------------------------------------------------------
         //                                      Inversion de phase
-        private unsafe void pola_Click(uint out1)
+        private unsafe void pola_Click(uint output)
         {
 
-            if (out1 == (uint)1)
+            if (output == 1)
             {
                 if (pola1.Text == "Inv.")
                 {
@@ -267,7 +267,7 @@ namespace ProcessorInterfaceApp
                     }
                 }
             }
-            else if (out1 == (uint)2)
+            else if (output == 2)
             {
                 if (pola2.Text == "Inv.")
                 {

@@ -83,7 +83,7 @@ namespace ProcessorInterfaceApp
         //*************************************
         // Click na panel2 ...
         //*************************************
-        private void tabPage2_Click(object sender, PaintEventArgs p)
+        private void tabPage2_Paint(object sender, PaintEventArgs p)
         {           
             BodeDiagram_Show(1);
         }
@@ -91,7 +91,7 @@ namespace ProcessorInterfaceApp
         // Click na panel3 ...
         //*************************************
 
-        private void tabPage3_Click(object sender, PaintEventArgs p)
+        private void tabPage3_Paint(object sender, PaintEventArgs p)
         {           
             BodeDiagram_Show(2);
         }
