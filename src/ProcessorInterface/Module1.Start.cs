@@ -104,11 +104,11 @@ internal static unsafe partial class Module1
         {
             inHeaders[i].lpData = Allocate(BufferBytes);
             inHeaders[i].dwBufferLength = BufferBytes;
-            waveInPrepareHeader(*hwi, &inHeaders[i], 32u);
-            waveInAddBuffer(*hwi, &inHeaders[i], 32u);
+            waveInPrepareHeader(*hwi, &inHeaders[i], (uint)sizeof(wavehdr_tag));
+            waveInAddBuffer(*hwi, &inHeaders[i], (uint)sizeof(wavehdr_tag));
             outHeaders[i].lpData = Allocate(BufferBytes);
             outHeaders[i].dwBufferLength = BufferBytes;
-            waveOutPrepareHeader(*hwo, &outHeaders[i], 32u);
+            waveOutPrepareHeader(*hwo, &outHeaders[i], (uint)sizeof(wavehdr_tag));
         }
         *error = (int)waveInStart(*hwi);
         SetAudioRunning(pwi);
@@ -134,8 +134,8 @@ internal static unsafe partial class Module1
             wavehdr_tag* output = (wavehdr_tag*)((byte*)pwi + 4104) + i;
             dsp.Process(p, (short*)input->lpData, (short*)output->lpData, input->dwBytesRecorded / 4);
             output->dwBufferLength = input->dwBytesRecorded;
-            waveOutWrite(*(HWAVEOUT__**)((byte*)pwi + 8212), output, 32u);
-            waveInAddBuffer(*(HWAVEIN__**)((byte*)pwi + 8208), input, 32u);
+            waveOutWrite(*(HWAVEOUT__**)((byte*)pwi + 8212), output, (uint)sizeof(wavehdr_tag));
+            waveInAddBuffer(*(HWAVEIN__**)((byte*)pwi + 8208), input, (uint)sizeof(wavehdr_tag));
             OnWaveBufferDone(pwi, input);
         }
     }

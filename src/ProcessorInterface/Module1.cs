@@ -391,16 +391,12 @@ internal static unsafe partial class Module1
 
     public static System.Collections.ArrayList GetHandleList(ListHandleSlot* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (System.Collections.ArrayList)gCHandle.Target;
+        return (System.Collections.ArrayList)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     public static ProcessorInterfaceApp.Form1 GetMainForm(MainFormHandle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (ProcessorInterfaceApp.Form1)gCHandle.Target;
+        return (ProcessorInterfaceApp.Form1)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     public static ProcessorInterface* GetProcessorInterface()
@@ -437,50 +433,32 @@ internal static unsafe partial class Module1
 
     public static void RunMainForm(ProcessorInterface* PIRT)
     {
-        ProcessorInterfaceApp.Form1 value = new ProcessorInterfaceApp.Form1();
-        IntPtr value2 = new IntPtr(*(int*)((byte*)PIRT + 11304));
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
-        IntPtr value3 = new IntPtr(*(int*)((byte*)PIRT + 11304));
-        GCHandle gCHandle2 = (GCHandle)value3;
-        System.Windows.Forms.Application.Run((System.Windows.Forms.Form)gCHandle2.Target);
-        ShutdownWaveDevices((Wave_io*)((byte*)PIRT + 32));
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)PIRT + 11304)));
+        handle.Target = new ProcessorInterfaceApp.Form1();
+        System.Windows.Forms.Application.Run((System.Windows.Forms.Form)handle.Target);
+        ShutdownWaveDevices(&PIRT->waveIo);
     }
 
     public static void ShowForm3(ProcessorInterface* PIRT)
     {
-        ProcessorInterfaceApp.Form3 value = new ProcessorInterfaceApp.Form3();
-        IntPtr value2 = new IntPtr(*(int*)((byte*)PIRT + 11312));
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
-        IntPtr value3 = new IntPtr(*(int*)((byte*)PIRT + 11312));
-        GCHandle gCHandle2 = (GCHandle)value3;
-        ((System.Windows.Forms.Form)gCHandle2.Target).ShowDialog();
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(PIRT->aboutForm));
+        handle.Target = new ProcessorInterfaceApp.Form3();
+        ((System.Windows.Forms.Form)handle.Target).ShowDialog();
     }
 
     public static void ShowForm2(ProcessorInterface* PIRT)
     {
-        ProcessorInterfaceApp.Form2 value = new ProcessorInterfaceApp.Form2();
-        IntPtr value2 = new IntPtr(*(int*)((byte*)PIRT + 11308));
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
-        IntPtr value3 = new IntPtr(*(int*)((byte*)PIRT + 11308));
-        GCHandle gCHandle2 = (GCHandle)value3;
-        ((System.Windows.Forms.Form)gCHandle2.Target).ShowDialog();
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)PIRT + 11308)));
+        handle.Target = new ProcessorInterfaceApp.Form2();
+        ((System.Windows.Forms.Form)handle.Target).ShowDialog();
     }
 
     public static void ShowMessageForm(ProcessorInterface* PIRT, string text)
     {
-        ProcessorInterfaceApp.Form5 value = new ProcessorInterfaceApp.Form5();
-        IntPtr value2 = new IntPtr(*(int*)((byte*)PIRT + 11320));
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
-        IntPtr value3 = new IntPtr(*(int*)((byte*)PIRT + 11320));
-        GCHandle gCHandle2 = (GCHandle)value3;
-        ((ProcessorInterfaceApp.Form5)gCHandle2.Target).SetText(text);
-        IntPtr value4 = new IntPtr(*(int*)((byte*)PIRT + 11320));
-        GCHandle gCHandle3 = (GCHandle)value4;
-        ((System.Windows.Forms.Form)gCHandle3.Target).ShowDialog();
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)PIRT + 11320)));
+        handle.Target = new ProcessorInterfaceApp.Form5();
+        ((ProcessorInterfaceApp.Form5)handle.Target).SetText(text);
+        ((System.Windows.Forms.Form)handle.Target).ShowDialog();
     }
 
     public static ListHandleSlot* AllocateListHandle(ListHandleSlot* obj)
@@ -491,17 +469,14 @@ internal static unsafe partial class Module1
 
     public static void FreeListHandle(ListHandleSlot* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Free();
         *(int*)obj = 0;
     }
 
     public static ListHandleSlot* SetListHandle(ListHandleSlot* obj, System.Collections.ArrayList value)
     {
-        IntPtr value2 = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)obj));
+        handle.Target = value;
         return obj;
     }
 
@@ -513,25 +488,20 @@ internal static unsafe partial class Module1
 
     public static void FreeMainFormHandle(MainFormHandle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Free();
         *(int*)obj = 0;
     }
 
     public static MainFormHandle* SetMainFormHandle(MainFormHandle* obj, ProcessorInterfaceApp.Form1 value)
     {
-        IntPtr value2 = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)obj));
+        handle.Target = value;
         return obj;
     }
 
     public static ProcessorInterfaceApp.Form1 GetMainFormFromHandle(MainFormHandle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (ProcessorInterfaceApp.Form1)gCHandle.Target;
+        return (ProcessorInterfaceApp.Form1)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     public static Form2Handle* AllocateForm2Handle(Form2Handle* obj)
@@ -542,25 +512,20 @@ internal static unsafe partial class Module1
 
     public static void FreeForm2Handle(Form2Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Free();
         *(int*)obj = 0;
     }
 
     public static Form2Handle* SetForm2Handle(Form2Handle* obj, ProcessorInterfaceApp.Form2 value)
     {
-        IntPtr value2 = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)obj));
+        handle.Target = value;
         return obj;
     }
 
     public static ProcessorInterfaceApp.Form2 GetForm2FromHandle(Form2Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (ProcessorInterfaceApp.Form2)gCHandle.Target;
+        return (ProcessorInterfaceApp.Form2)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     public static Form3Handle* AllocateForm3Handle(Form3Handle* obj)
@@ -571,25 +536,20 @@ internal static unsafe partial class Module1
 
     public static void FreeForm3Handle(Form3Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Free();
         *(int*)obj = 0;
     }
 
     public static Form3Handle* SetForm3Handle(Form3Handle* obj, ProcessorInterfaceApp.Form3 value)
     {
-        IntPtr value2 = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)obj));
+        handle.Target = value;
         return obj;
     }
 
     public static ProcessorInterfaceApp.Form3 GetForm3FromHandle(Form3Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (ProcessorInterfaceApp.Form3)gCHandle.Target;
+        return (ProcessorInterfaceApp.Form3)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     public static Form4Handle* AllocateForm4Handle(Form4Handle* obj)
@@ -600,25 +560,20 @@ internal static unsafe partial class Module1
 
     public static void FreeForm4Handle(Form4Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Free();
         *(int*)obj = 0;
     }
 
     public static Form4Handle* SetForm4Handle(Form4Handle* obj, ProcessorInterfaceApp.Form4 value)
     {
-        IntPtr value2 = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)obj));
+        handle.Target = value;
         return obj;
     }
 
     public static ProcessorInterfaceApp.Form4 GetForm4FromHandle(Form4Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (ProcessorInterfaceApp.Form4)gCHandle.Target;
+        return (ProcessorInterfaceApp.Form4)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     public static Form5Handle* AllocateForm5Handle(Form5Handle* obj)
@@ -629,25 +584,20 @@ internal static unsafe partial class Module1
 
     public static void FreeForm5Handle(Form5Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Free();
         *(int*)obj = 0;
     }
 
     public static Form5Handle* SetForm5Handle(Form5Handle* obj, ProcessorInterfaceApp.Form5 value)
     {
-        IntPtr value2 = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value2;
-        gCHandle.Target = value;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)obj));
+        handle.Target = value;
         return obj;
     }
 
     public static ProcessorInterfaceApp.Form5 GetForm5FromHandle(Form5Handle* obj)
     {
-        IntPtr value = new IntPtr(*(int*)obj);
-        GCHandle gCHandle = (GCHandle)value;
-        return (ProcessorInterfaceApp.Form5)gCHandle.Target;
+        return (ProcessorInterfaceApp.Form5)GCHandle.FromIntPtr(new IntPtr(*(int*)obj)).Target;
     }
 
     [STAThread]
@@ -702,7 +652,7 @@ internal static unsafe partial class Module1
         }
         if (singleInstanceApp != null)
         {
-            ((IDisposable)singleInstanceApp).Dispose();
+            singleInstanceApp.Dispose();
         }
         return 0;
     }
@@ -719,19 +669,19 @@ internal static unsafe partial class Module1
         do
         {
             wavehdr_tag* ptr2 = (wavehdr_tag*)(ptr + 4096);
-            *(int*)((byte*)pwi + 8216) = (int)waveOutUnprepareHeader(*(HWAVEOUT__**)((byte*)pwi + 8212), ptr2, 32u);
+            *(int*)((byte*)pwi + 8216) = (int)waveOutUnprepareHeader(*(HWAVEOUT__**)((byte*)pwi + 8212), ptr2, (uint)sizeof(wavehdr_tag));
             void* ptr3 = *(void**)ptr2;
             if (ptr3 != null)
             {
                 delete(ptr3);
             }
-            *(int*)((byte*)pwi + 8216) = (int)waveInUnprepareHeader(*(HWAVEIN__**)((byte*)pwi + 8208), (wavehdr_tag*)ptr, 32u);
+            *(int*)((byte*)pwi + 8216) = (int)waveInUnprepareHeader(*(HWAVEIN__**)((byte*)pwi + 8208), (wavehdr_tag*)ptr, (uint)sizeof(wavehdr_tag));
             void* ptr4 = *(void**)ptr;
             if (ptr4 != null)
             {
                 delete(ptr4);
             }
-            ptr += 32;
+            ptr += sizeof(wavehdr_tag);
             num--;
         }
         while (num > 0u);
