@@ -42,8 +42,8 @@ namespace ProcessorInterfaceApp
 
 			wc=(double)EQ6UpDownFreq1.Value;
 			double wc2=wc*wc;
-			double alpha2_EQ14=alpha*alpha;
-			double beta2_EQ14=beta*beta;
+			double alphaSquared=alpha*alpha;
+			double betaSquared=beta*beta;
 			
 			
 			for (n=1; n<= 684; n++)
@@ -52,7 +52,7 @@ namespace ProcessorInterfaceApp
 				H=T3*T3/wc2;
 				T1 =  1 - 2*H + H*H ;
 
-				T2 = Math.Pow( H  / alpha2_EQ14 + T1, 0.5 )/Math.Pow( H  / beta2_EQ14 + T1, 0.5 );
+				T2 = Math.Pow( H  / alphaSquared + T1, 0.5 )/Math.Pow( H  / betaSquared + T1, 0.5 );
                 yn =  Math.Log10(T2) * 20;
 				
 				if (EQ6UpDownFreq1.Value == (decimal)0.0) yn = 0;
@@ -86,8 +86,8 @@ namespace ProcessorInterfaceApp
 
 			wc=(double)EQ6UpDownFreq2.Value;
 			double wc2=wc*wc;
-			double alpha2_EQ15=alpha2*alpha2;
-			double beta2_EQ15=beta2*beta2;
+			double alphaSquared=alpha2*alpha2;
+			double betaSquared=beta2*beta2;
 			
 			
 			for (n=1; n<= 684; n++)
@@ -96,7 +96,7 @@ namespace ProcessorInterfaceApp
 				H=T3*T3/wc2;
 				T1 =  1 - 2*H + H*H ;
 
-				T2 = Math.Pow( H  / alpha2_EQ15 + T1, 0.5 )/Math.Pow( H  / beta2_EQ15 + T1, 0.5 );
+				T2 = Math.Pow( H  / alphaSquared + T1, 0.5 )/Math.Pow( H  / betaSquared + T1, 0.5 );
 
                 yn =  Math.Log10(T2) * 20;
 				if (EQ6UpDownFreq2.Value == (decimal)0.0) yn = 0;
@@ -109,19 +109,17 @@ namespace ProcessorInterfaceApp
 		
 		private unsafe void Init()
 		{
-            ArrayList in2 = (ArrayList)GCHandle.FromIntPtr(new IntPtr(Module1.GetProcessorInterface()->inputList)).Target;
-            ConverterAudio inputPort1 = (ConverterAudio)in2[Module1.GetProcessorInterface()->inputPort];
+            ArrayList inputs = (ArrayList)GCHandle.FromIntPtr(new IntPtr(Module1.GetProcessorInterface()->inputList)).Target;
+            ConverterAudio inputPort1 = (ConverterAudio)inputs[Module1.GetProcessorInterface()->inputPort];
 
             textBoxInAB.Text =  inputPort1.Name;
-            int fe1 = inputPort1.sampleRate;
-            textBoxFeInAB.Text = fe1 + "Hz";
+            textBoxFeInAB.Text = inputPort1.sampleRate + "Hz";
 
-            ArrayList out12 = (ArrayList)GCHandle.FromIntPtr(new IntPtr(Module1.GetProcessorInterface()->outputList)).Target;
-            ConverterAudio outputPort1 = (ConverterAudio)out12[Module1.GetProcessorInterface()->outputPort];
+            ArrayList outputs = (ArrayList)GCHandle.FromIntPtr(new IntPtr(Module1.GetProcessorInterface()->outputList)).Target;
+            ConverterAudio outputPort1 = (ConverterAudio)outputs[Module1.GetProcessorInterface()->outputPort];
 
             textBoxOut12.Text =  outputPort1.Name;
-            int fe = outputPort1.sampleRate;
-            textBoxFeOut12.Text = fe + "Hz";
+            textBoxFeOut12.Text = outputPort1.sampleRate + "Hz";
 		
 			//initialisation vumeter
 			MemOut2 = 356;
@@ -129,43 +127,26 @@ namespace ProcessorInterfaceApp
 			MeminB =356;
 			MeminA =356;
 			GraphicVuMeter = vumeter.CreateGraphics();
-			Color Brush4 = Color.DimGray;
-			BackGroundVuMeter = new SolidBrush(Brush4);
-		
-			Color DrawPen3 = Color.Green;
-			SolidBrushGreen = new SolidBrush(DrawPen3);
-			Color DrawPen4 = Color.ForestGreen;
-			SolidBrushForestGreen = new SolidBrush(DrawPen4);
-			Color DrawPen5 = Color.LimeGreen;
-			SolidBrushLimeGreen = new SolidBrush(DrawPen5); 
-			Color DrawPen6 = Color.Lime;
-			SolidBrushLime = new SolidBrush(DrawPen6);
-			Color DrawPen7 = Color.Chartreuse;
-			SolidBrushChartreuse = new SolidBrush(DrawPen7); 
-			Color DrawPen8 =Color.GreenYellow;
-			SolidBrushGreenYellow = new SolidBrush(DrawPen8);
-			Color DrawPen9 = Color.Yellow;
-			SolidBrushYellow = new SolidBrush(DrawPen9); 
-			Color DrawPen10 = Color.Gold;
-			SolidBrushGold = new SolidBrush(DrawPen10); 
-			Color DrawPen11 = Color.Orange;
-			SolidBrushOrange = new SolidBrush(DrawPen11); 
-			Color DrawPen12 = Color.DarkOrange;
-			SolidBrushDarkOrange = new SolidBrush(DrawPen12); 
-			Color DrawPen13 = Color.OrangeRed; 
-			SolidBrushOrangeRed = new SolidBrush(DrawPen13); 
-			Color DrawPen14 = Color.Red;
-			SolidBrushRed = new SolidBrush (DrawPen14);
+			BackGroundVuMeter = new SolidBrush(Color.DimGray);
+			SolidBrushGreen = new SolidBrush(Color.Green);
+			SolidBrushForestGreen = new SolidBrush(Color.ForestGreen);
+			SolidBrushLimeGreen = new SolidBrush(Color.LimeGreen);
+			SolidBrushLime = new SolidBrush(Color.Lime);
+			SolidBrushChartreuse = new SolidBrush(Color.Chartreuse);
+			SolidBrushGreenYellow = new SolidBrush(Color.GreenYellow);
+			SolidBrushYellow = new SolidBrush(Color.Yellow);
+			SolidBrushGold = new SolidBrush(Color.Gold);
+			SolidBrushOrange = new SolidBrush(Color.Orange);
+			SolidBrushDarkOrange = new SolidBrush(Color.DarkOrange);
+			SolidBrushOrangeRed = new SolidBrush(Color.OrangeRed);
+			SolidBrushRed = new SolidBrush(Color.Red);
 			
 			//---initialisation du bode diagramm
 			gBode1 = BodeDiagram1.CreateGraphics();
 			gBode2 = BodeDiagram2.CreateGraphics();
-			Color DrawPen15 = Color.Black;
-			BackGroundBode = new SolidBrush(DrawPen15);
-			Color DrawPen16 = Color.Gray;
-			SolidBrushGray = new SolidBrush(DrawPen16);
-			Color DrawPen17 = Color.White;
-			SolidBrushWhite = new SolidBrush(DrawPen17);
+			BackGroundBode = new SolidBrush(Color.Black);
+			SolidBrushGray = new SolidBrush(Color.Gray);
+			SolidBrushWhite = new SolidBrush(Color.White);
         }			
  
 		private unsafe void buttonAbout_Click(object sender, EventArgs e)
