@@ -88,7 +88,7 @@ double           vol;
 	      alfa = Math.Log10(alfa) * 20;
 
 	      if (HSUpDownFreq1.Value == (decimal)0.0) alfa = 0;
-	      *(int*)((byte*)TabHighShelfFilter1 - 4 + i*4)  = ((int)((dBCoef * alfa) / 3));
+	      TabHighShelfFilter1[i - 1] = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -107,7 +107,7 @@ double           vol;
 	      alfa = Math.Log10(alfa) * 20;
 
 	      if (HSUpDownFreq2.Value == (decimal)0.0) alfa = 0;
-	      *(int*)((byte*)TabHighShelfFilter2 - 4 + i*4)  = ((int)((dBCoef * alfa) / 3));
+	      TabHighShelfFilter2[i - 1] = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
@@ -196,7 +196,7 @@ double              VOLUMEN2X;
 	      alfa = (Math.Log10(alfa) *20) - vx;
 
 	      if (LSUpDownFreq1.Value == (decimal)0.0) alfa = 0;
-	      *(int*)((byte*)TabLowShelfFilter1 - 4  + i*4)  = ((int)((dBCoef * alfa) / 3));
+	      TabLowShelfFilter1[i - 1] = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -214,7 +214,7 @@ double              VOLUMEN2X;
 
 	      alfa = (Math.Log10(alfa) *20) - vx;
 	      if (LSUpDownFreq2.Value == (decimal)0.0) alfa = 0;
-	      *(int*)((byte*)TabLowShelfFilter2 - 4 + i*4)  = ((int)((dBCoef * alfa) / 3));
+	      TabLowShelfFilter2[i - 1] = ((int)((dBCoef * alfa) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
@@ -275,7 +275,7 @@ double              VOLUMEN2X;
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
 	      if (EQ1UpDownFreq1.Value == (decimal)0.0) gama = 0;
-	      *(int*)((byte*)TabEQ1_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
+	      TabEQ1_1[i - 1] = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -313,7 +313,7 @@ double              VOLUMEN2X;
 	      vary3 = Math.Pow((vary1 / (xsd * xsd) + (vary2)), 0.5) / Math.Pow((vary1 / (dwd * dwd) + (vary2)), 0.5);
 	      varu = (Math.Log10(vary3) *20);
 	      if (EQ1UpDownFreq2.Value == (decimal)0.0) varu = 0;
-	      *(int*)((byte*)TabEQ1_2 - 4 + i*4) = ((int)((dBCoef * varu) / 3));
+	      TabEQ1_2[i - 1] = ((int)((dBCoef * varu) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
@@ -370,7 +370,7 @@ double              VOLUMEN2X;
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
 	      if (EQ2UpDownFreq1.Value == (decimal)0.0) gama = 0;
-	      *(int*)((byte*)TabEQ2_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
+	      TabEQ2_1[i - 1] = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -402,7 +402,7 @@ double              VOLUMEN2X;
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
 	      if (EQ2UpDownFreq2.Value == (decimal)0.0) vd = 0;
-	      *(int*)((byte*)TabEQ2_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
+	      TabEQ2_2[i - 1] = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
@@ -459,7 +459,7 @@ double              VOLUMEN2X;
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
 	      if (EQ3UpDownFreq1.Value == (decimal)0.0) gama = 0;
-	      *(int*)((byte*)TabEQ3_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
+	      TabEQ3_1[i - 1] = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -491,7 +491,7 @@ double              VOLUMEN2X;
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
 	      if (EQ3UpDownFreq2.Value == (decimal)0.0) vd = 0;
-	      *(int*)((byte*)TabEQ3_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
+	      TabEQ3_2[i - 1] = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
@@ -548,7 +548,7 @@ double              VOLUMEN2X;
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
 	      if (EQ4UpDownFreq1.Value == (decimal)0.0) gama = 0;
-	      *(int*)((byte*)TabEQ4_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
+	      TabEQ4_1[i - 1] = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -580,7 +580,7 @@ double              VOLUMEN2X;
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
 	      if (EQ4UpDownFreq2.Value == (decimal)0.0) vd = 0;
-	      *(int*)((byte*)TabEQ4_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
+	      TabEQ4_2[i - 1] = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
@@ -637,7 +637,7 @@ double              VOLUMEN2X;
 	      gama = Math.Pow(gama / (salrx * salrx) + valc, 0.5) / Math.Pow(gama / (salry * salry) + valc, 0.5);
 	      gama = Math.Log10(gama) * 20;
 	      if (EQ5UpDownFreq1.Value == (decimal)0.0) gama = 0;
-	      *(int*)((byte*)TabEQ5_1 - 4 + i*4) = ((int)((dBCoef * gama) / 3));
+	      TabEQ5_1[i - 1] = ((int)((dBCoef * gama) / 3));
 	    }
 	    BodeDiagram_Make(1);
 	    BodeDiagram_Show(1);
@@ -669,7 +669,7 @@ double              VOLUMEN2X;
 	      vd3 = Math.Pow((vd1 / (x * x) + (vd2)), 0.5) / Math.Pow((vd1 / (x1 * x1) + (vd2)), 0.5);
 	      vd = (Math.Log10(vd3) *20);
 	      if (EQ5UpDownFreq2.Value == (decimal)0.0) vd = 0;
-	      *(int*)((byte*)TabEQ5_2 - 4 + i*4) = ((int)((dBCoef * vd) / 3));
+	      TabEQ5_2[i - 1] = ((int)((dBCoef * vd) / 3));
 	    }
 	    BodeDiagram_Make(2);
 	    BodeDiagram_Show(2);
