@@ -8,7 +8,7 @@ namespace ProcessorInterfaceApp
     public partial class Form1 : Form
     {
         //*************************************
-        // Mute anské tlaèítko ...
+        // Mute anské tlačítko ...
         //*************************************
         private unsafe void mute2_Click()
         {
@@ -55,7 +55,7 @@ namespace ProcessorInterfaceApp
         }
 
         //*************************************
-        // Hodnota v poli je zmìnìna
+        // Hodnota v poli je změněna
         //*************************************
         private unsafe void delayUpDown_ValueChanged(object sender, EventArgs e)
         {
@@ -376,7 +376,7 @@ namespace ProcessorInterfaceApp
             } while (j < 1000);
 
             //****************************************************
-            // Vypisu Bodùv graf mozno pouzit jen na monitoru
+            // Vypisu Bodův graf mozno pouzit jen na monitoru
             unsafe
             {
                 if (@out == 1)
@@ -458,8 +458,8 @@ namespace ProcessorInterfaceApp
             }
         }
         //*************************************
-        // Funkce na výpoèet LPFiltru a zobrazení
-        // prùbìhu v BodeDiagram_Show
+        // Funkce na výpočet LPFiltru a zobrazení
+        // průběhu v BodeDiagram_Show
         //*************************************
         private void LowPass_Changed(object sender, EventArgs e)
         {
@@ -589,8 +589,8 @@ namespace ProcessorInterfaceApp
         }
 
         //*************************************
-        // Funkce na výpoèet HPFiltru a zobrazení
-        // prùbìhu v BodeDiagram_Show
+        // Funkce na výpočet HPFiltru a zobrazení
+        // průběhu v BodeDiagram_Show
         //*************************************
         private void HighPass_Changed(object sender, EventArgs e)
         {
