@@ -155,6 +155,7 @@ namespace ProcessorInterfaceApp
             GCHandle aboutHandle = GCHandle.FromIntPtr(new IntPtr(Module1.GetProcessorInterface()->aboutForm));
             aboutHandle.Target = about;
 			((Form)aboutHandle.Target).ShowDialog();
+			about.Dispose();
 		}
 		
 		private unsafe void Stereo_Mono_Click(object sender, EventArgs e)

@@ -22,8 +22,10 @@ public unsafe class DialogTests
         Bench.Get<Button>(form, "Stereo_Mono").PerformClick();
         Bench.Get<TabControl>(form, "tabControl1").SelectedIndex = output;
         decimal[] opened = null, reopened = null;
+        Form5 dialog = null;
         Bench.OnDialog<Form5>(d =>
         {
+            dialog = d;
             opened = CompressorValues(d);
             Bench.Get<NumericUpDown>(d, "CompUpDownThreshold").Value = -6;
             Bench.Get<NumericUpDown>(d, "CompUpDownRatio").Value = 10;
@@ -31,6 +33,8 @@ public unsafe class DialogTests
         });
         Bench.Get<Button>(form, "buttonCompressor" + output).PerformClick();
         Assert.Equal(new[] { 18m, 1m, 0.5m, 0.01m }, opened);
+        // Closed, it is disposed.
+        Assert.True(dialog.IsDisposed);
 
         short[] input = Bench.Tones(1000, 1000, 24000, 32000);
         short[] compressed = Bench.Process(p, input);
@@ -69,9 +73,11 @@ public unsafe class DialogTests
         Bench.Get<NumericUpDown>(form, "EQ1UpDownBW" + copied).Value = 2;
         string[] before = OutputSettings(form, kept);
         Assert.NotEqual(before, OutputSettings(form, copied));
-        Bench.OnDialog<Form2>(d => Bench.Get<Button>(d, answer).PerformClick());
+        Form2 dialog = null;
+        Bench.OnDialog<Form2>(d => { dialog = d; Bench.Get<Button>(d, answer).PerformClick(); });
         link.PerformClick();
         Assert.Equal("Stereo", link.Text);
+        Assert.True(dialog.IsDisposed);
         Assert.Equal(before, OutputSettings(form, kept));
         Assert.Equal(before, OutputSettings(form, copied));
         short[] input = Bench.Tones(1000, 1000, 24000);
@@ -86,10 +92,11 @@ public unsafe class DialogTests
     public void AboutButtonShowsTheAboutBoxUntilItsOk()
     {
         Form1 form = Bench.Open(out ProcessorInterface* p);
-        string shown = null;
-        Bench.OnDialog<Form3>(d => { shown = d.Text; Bench.Get<Button>(d, "buttonOK").PerformClick(); });
+        Form3 shown = null;
+        Bench.OnDialog<Form3>(d => { shown = d; Bench.Get<Button>(d, "buttonOK").PerformClick(); });
         Bench.Get<Button>(form, "About").PerformClick();
-        Assert.Equal("About", shown);
+        Assert.Equal("About", shown.Text);
+        Assert.True(shown.IsDisposed);
     }
 
     // Picks the file in the next file dialog, or cancels it when path is null.

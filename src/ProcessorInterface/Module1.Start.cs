@@ -111,6 +111,11 @@ internal static unsafe partial class Module1
             waveOutPrepareHeader(*hwo, &outHeaders[i], (uint)sizeof(wavehdr_tag));
         }
         *error = (int)waveInStart(*hwi);
+        if (*error != 0)
+        {
+            ShutdownWaveDevices(pwi);
+            return false;
+        }
         SetAudioRunning(pwi);
         IntPtr block = (IntPtr)p;
         new Thread(() => RunProcessing((ProcessorInterface*)block)) { IsBackground = true }.Start();

@@ -444,6 +444,7 @@ internal static unsafe partial class Module1
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(PIRT->aboutForm));
         handle.Target = new ProcessorInterfaceApp.Form3();
         ((System.Windows.Forms.Form)handle.Target).ShowDialog();
+        ((System.Windows.Forms.Form)handle.Target).Dispose();
     }
 
     public static void ShowForm2(ProcessorInterface* PIRT)
@@ -451,6 +452,7 @@ internal static unsafe partial class Module1
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)PIRT + 11308)));
         handle.Target = new ProcessorInterfaceApp.Form2();
         ((System.Windows.Forms.Form)handle.Target).ShowDialog();
+        ((System.Windows.Forms.Form)handle.Target).Dispose();
     }
 
     public static void ShowMessageForm(ProcessorInterface* PIRT, string text)
@@ -459,6 +461,7 @@ internal static unsafe partial class Module1
         handle.Target = new ProcessorInterfaceApp.Form5();
         ((ProcessorInterfaceApp.Form5)handle.Target).SetText(text);
         ((System.Windows.Forms.Form)handle.Target).ShowDialog();
+        ((System.Windows.Forms.Form)handle.Target).Dispose();
     }
 
     public static ListHandleSlot* AllocateListHandle(ListHandleSlot* obj)
