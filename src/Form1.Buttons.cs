@@ -368,8 +368,14 @@ namespace ProcessorInterfaceApp
               if (writer != null)
               {
                   // save data as XmlDATA
-                  xs.Serialize(writer, preset);
-                  writer.Close();
+                  try
+                  {
+                      xs.Serialize(writer, preset);
+                  }
+                  finally
+                  {
+                      writer.Close();
+                  }
               }
           }
 
@@ -384,8 +390,19 @@ namespace ProcessorInterfaceApp
           {
               // called when the user clicks on the OK button
               StreamReader reader = new StreamReader(openFileDialog1.FileName);
-              preset = xs.Deserialize(reader) as OrderedPreset;
-              reader.Close();
+              try
+              {
+                  preset = xs.Deserialize(reader) as OrderedPreset;
+              }
+              catch (InvalidOperationException)
+              {
+                  MessageBox.Show("This file is not a preset.");
+                  return;
+              }
+              finally
+              {
+                  reader.Close();
+              }
               
               textBoxItemName.Text = preset.ItemName;
               

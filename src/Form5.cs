@@ -51,6 +51,11 @@ namespace ProcessorInterfaceApp
 				{
 					components.Dispose();
 				}
+				gCaract.Dispose();
+				BackGroundGraph.Dispose();
+				SolidBrushGray.Dispose();
+				SolidBrushWhite.Dispose();
+				SolidBrushRed.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -39,6 +39,7 @@ class SingleInstanceApp : IDisposable
 		{
 			if (_siMutexOwned)
 				_siMutex.ReleaseMutex();
+			_siMutex.Close();
 		}
 	}
 

@@ -33,8 +33,9 @@ public unsafe class DialogTests
         });
         Bench.Get<Button>(form, "buttonCompressor" + output).PerformClick();
         Assert.Equal(new[] { 18m, 1m, 0.5m, 0.01m }, opened);
-        // Closed, it is disposed.
+        // Closed, it is disposed with its drawing surface.
         Assert.True(dialog.IsDisposed);
+        Assert.Throws<ArgumentException>(() => Bench.Get<System.Drawing.Graphics>(dialog, "gCaract").Clip);
 
         short[] input = Bench.Tones(1000, 1000, 24000, 32000);
         short[] compressed = Bench.Process(p, input);
@@ -99,8 +100,8 @@ public unsafe class DialogTests
         Assert.True(shown.IsDisposed);
     }
 
-    // Picks the file in the next file dialog, or cancels it when path is null.
-    private static void AnswerFileDialog(string path)
+    // Picks the file in the next file dialog, or cancels it when path is null; then runs next in the dialog that follows.
+    private static void AnswerFileDialog(string path, Action<Form> next = null)
     {
         Bench.OnDialog<Form>(d =>
         {
@@ -112,6 +113,7 @@ public unsafe class DialogTests
             foreach (Control c in All(d))
                 if (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = path;
             d.AcceptButton.PerformClick();
+            if (next != null) Bench.OnDialog(next);
         });
     }
 
@@ -161,16 +163,29 @@ public unsafe class DialogTests
     }
 
     [Theory]
-    [InlineData("buttonSaveAll")]
-    [InlineData("buttonLoadAll")]
-    public void CancellingTheFileDialogChangesNothing(string button)
+    [InlineData("buttonSaveAll", null)]
+    [InlineData("buttonLoadAll", null)]
+    [InlineData("buttonLoadAll", "not a preset")]
+    public void CancellingTheFileDialogOrLoadingANonPresetChangesNothing(string button, string content)
     {
         Form1 form = Bench.Open(out ProcessorInterface* p);
         Bench.Get<TextBox>(form, "textBoxItemName").Text = "Untouched";
         short[] input = Bench.Tones(1000, 100, 4800);
-        AnswerFileDialog(null);
+        string path = null;
+        bool told = false;
+        if (content != null)
+        {
+            path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(path, content);
+        }
+        AnswerFileDialog(path, d => { told = true; d.Close(); });
         Bench.Get<Button>(form, button).PerformClick();
         Assert.Equal("Untouched", Bench.Get<TextBox>(form, "textBoxItemName").Text);
         Assert.Equal(input, Bench.Process(p, input));
+        if (content != null)
+        {
+            Assert.True(told);
+            new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose(); // the file was closed
+        }
     }
 }
