@@ -126,11 +126,22 @@ public unsafe class DialogTests
         }
     }
 
+    // Preset files go to a folder of their own, where the open dialog starts: Mono's hangs on Open while
+    // it still draws thumbnails of the images in its folder.
+    private static readonly string PresetFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ProcessorAudioUnit.Tests")).FullName;
+
+    private static Form1 OpenWithPresetFolder(out ProcessorInterface* p)
+    {
+        Form1 form = Bench.Open(out p);
+        Bench.Get<OpenFileDialog>(form, "openFileDialog1").InitialDirectory = PresetFolder;
+        return form;
+    }
+
     [Fact]
     public void PresetSavedThenLoadedRestoresEveryControlAndTheSound()
     {
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        Form1 form = Bench.Open(out ProcessorInterface* p);
+        string path = Path.Combine(PresetFolder, Guid.NewGuid() + ".xml");
+        Form1 form = OpenWithPresetFolder(out ProcessorInterface* p);
         Bench.Get<Button>(form, "Stereo_Mono").PerformClick();
         Bench.Get<TrackBar>(form, "inALevel").Value = 80;
         Bench.Get<TrackBar>(form, "out2Level").Value = 60;
@@ -149,7 +160,7 @@ public unsafe class DialogTests
         Bench.Get<Button>(form, "buttonSaveAll").PerformClick();
         Assert.True(File.Exists(path));
 
-        form = Bench.Open(out p);
+        form = OpenWithPresetFolder(out p);
         AnswerFileDialog(path);
         Bench.Get<Button>(form, "buttonLoadAll").PerformClick();
         Assert.Equal("Live", Bench.Get<TextBox>(form, "textBoxItemName").Text);
@@ -168,14 +179,14 @@ public unsafe class DialogTests
     [InlineData("buttonLoadAll", "not a preset")]
     public void CancellingTheFileDialogOrLoadingANonPresetChangesNothing(string button, string content)
     {
-        Form1 form = Bench.Open(out ProcessorInterface* p);
+        Form1 form = OpenWithPresetFolder(out ProcessorInterface* p);
         Bench.Get<TextBox>(form, "textBoxItemName").Text = "Untouched";
         short[] input = Bench.Tones(1000, 100, 4800);
         string path = null;
         bool told = false;
         if (content != null)
         {
-            path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            path = Path.Combine(PresetFolder, Guid.NewGuid() + ".xml");
             File.WriteAllText(path, content);
         }
         AnswerFileDialog(path, d => { told = true; d.Close(); });
