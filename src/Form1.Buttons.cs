@@ -370,11 +370,11 @@ namespace ProcessorInterfaceApp
                   // save data as XmlDATA
                   try
                   {
-                      xs.Serialize(writer, preset);
+                  xs.Serialize(writer, preset);
                   }
                   finally
                   {
-                      writer.Close();
+                  writer.Close();
                   }
               }
           }
@@ -392,7 +392,7 @@ namespace ProcessorInterfaceApp
               StreamReader reader = new StreamReader(openFileDialog1.FileName);
               try
               {
-                  preset = xs.Deserialize(reader) as OrderedPreset;
+              preset = xs.Deserialize(reader) as OrderedPreset;
               }
               catch (InvalidOperationException)
               {
@@ -401,7 +401,7 @@ namespace ProcessorInterfaceApp
               }
               finally
               {
-                  reader.Close();
+              reader.Close();
               }
               
               textBoxItemName.Text = preset.ItemName;
